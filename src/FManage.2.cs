@@ -874,7 +874,7 @@ namespace Sto_Move_Torberel
                 MessageBox.Show("Огноо сонгоогүйгээс мөр нэмэх боломжгүй.");
                 return;
             }
-            ManageLine_o frmManLine = new ManageLine_o();
+            ManageLine_z frmManLine = new ManageLine_z();
             frmManLine.full_id = id;
             frmManLine.isEditable = base.isEditable;
             frmManLine.Conn = this.Conn;

@@ -64,16 +64,16 @@ namespace Sto_Move_Torberel
                     }
                     // The editor is editable only when the form is editable, the warehouse
                     // can_edit flag loaded in LoadFlags is true, and the move is not confirmed.
-                    ManageLine_o form = new ManageLine_o()
+                    ManageLine_z form = new ManageLine_z()
                     {
-                        i_ID = lineId,
+                        recordId = lineId,
                         full_id = fullId,
                         Conn = Conn,
                         parent_form = this,
                         isEditable = isEditable && hasVatFlag && !isConfirmed
                     };
                     // Reloads happen only on OK. Moves come first, then the focused move's lines
-                    // and buttons, then the full line list; UpdateDifference reads the Qty
+                    // and buttons, then the full line list; UpdateDifference reads the stock_qty
                     // summaries of that full list, so it must run last.
                     if (form.ShowDialog() == DialogResult.OK)
                     { 
@@ -597,19 +597,19 @@ DELETE FROM Sto_Move_Torberel WHERE full_id = @full_id AND confirmed = 0 AND typ
                     UpdateZarlagaButtons2();
                 }
                 /// <summary>
-                /// Difference = outgoing total minus incoming total, both taken from the Qty footer
+                /// Difference = outgoing total minus incoming total, both taken from the stock_qty footer
                 /// summaries. For example, outgoing 120 and incoming 100 gives 20. A summary that
                 /// is empty counts as 0.
                 /// </summary>
                 void UpdateDifference() {
                     decimal orlogoQty = new decimal();
                     decimal zarlagaQty = new decimal();
-                    if (!NULL.Contains(gvGridLinesAll_o.Columns["Qty"].SummaryItem.SummaryValue)) {
-                        orlogoQty = Convert.ToDecimal(gvGridLinesAll_o.Columns["Qty"].SummaryItem.SummaryValue);
+                    if (!NULL.Contains(gvGridLinesAll_o.Columns["stock_qty"].SummaryItem.SummaryValue)) {
+                        orlogoQty = Convert.ToDecimal(gvGridLinesAll_o.Columns["stock_qty"].SummaryItem.SummaryValue);
                     }
-                    if (!NULL.Contains(gvGridLinesAll_z.Columns["Qty"].SummaryItem.SummaryValue))
+                    if (!NULL.Contains(gvGridLinesAll_z.Columns["stock_qty"].SummaryItem.SummaryValue))
                     {
-                        zarlagaQty = Convert.ToDecimal(gvGridLinesAll_z.Columns["Qty"].SummaryItem.SummaryValue);
+                        zarlagaQty = Convert.ToDecimal(gvGridLinesAll_z.Columns["stock_qty"].SummaryItem.SummaryValue);
                     }
                     calcAmount.Value = zarlagaQty - orlogoQty;
                 }

@@ -361,7 +361,7 @@ namespace Sto_Move_Torberel
         /// with cells A and B and row two with cell C give "A" Cols "B" Rows "C". An empty
         /// selection returns an empty string.
         /// </summary>
-        private string BuildSelectedText(GridView gv)
+        internal static string BuildSelectedText(GridView gv)
         {
             string Cols = ResourceStrings.bu(-997901566);
             string Rows = ResourceStrings.bu(-997901558);
@@ -382,7 +382,7 @@ namespace Sto_Move_Torberel
         /// <summary>
         /// Shared handler for all six grids. Both Ctrl+C and Ctrl+Insert copy the selected cells.
         /// </summary>
-        private void OnGridKeyDown(object sender, KeyEventArgs e)
+        internal static void OnGridKeyDown(object sender, KeyEventArgs e)
         {
             GridView gv = sender as GridView;
             if (e.Control)

@@ -2,6 +2,7 @@ namespace Sto_Move_Torberel
 {
     using System;
     using System.Windows.Forms;
+    using System.Data;
     using System.Data.SqlClient;
     
     using DevExpress.XtraBars;
@@ -67,7 +68,7 @@ namespace Sto_Move_Torberel
                 ReloadData();
                 // ReloadData restores the old row handle, so focus then moves to the row whose
                 // i_ID matches the value the dialog reports.
-                this.SetFocusNewRow_OnGrid(gridView, dataSet.Tables[tableName], form.i_ID, "i_ID");
+                this.SetFocusNewRow_OnGrid(gridView, dataSet.Tables[tableName], form.RecordId, "i_ID");
             }
             form.Dispose();
         }
@@ -88,7 +89,7 @@ namespace Sto_Move_Torberel
             
             Sto_Move_Torberel.FManageEhniiUld form = new Sto_Move_Torberel.FManageEhniiUld();
             form.Conn = Conn;
-            form.i_ID = id;
+            form.RecordId = id;
             form.isEditable = this.isEditable;
             
             if (form.ShowDialog() == DialogResult.OK) {
@@ -162,6 +163,229 @@ namespace Sto_Move_Torberel
             ToExcel("Ажиллагсдын жагсаалт",dataGrid);
         }
         
+        private string tableName = "Torberel";
+
+        private void PMainLoad(object sender, EventArgs e)
+        {
+            // Both lists open on the current month: from its first day to today.
+            startDateItem.EditValue = printedStartItem.EditValue = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            endDateItem.EditValue = printedEndItem.EditValue = DateTime.Today;
+
+            DBRes.Fill(dataSet, "SELECT BillTypeID, BillType FROM BillType ORDER BY BillTypeID", "BillType");
+            billTypeLookUp.DataSource = dataSet.Tables["BillType"];
+
+            FillData();
+            ReloadData();
+            RefreshState();
+
+            // Without the right to edit, only viewing, refreshing, export and print stay.
+            if (!isEditable)
+            {
+                saveButton.Enabled = false;
+                issuedSaveButton.Enabled = false;
+                issuedTakeButton.Enabled = false;
+                issuedTakeMenuItem.Enabled = false;
+            }
+            isLoading = false;
+        }
+
+        private void PMainFormClosed(object sender, FormClosedEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Loads the distribution list for the bar's dates, bill type and hospital check, and the
+        /// printed lists for their own dates: the monthly tab takes whole months, the daily tab
+        /// the dates as they are.
+        /// </summary>
+        private void FillData()
+        {
+            isLoading = true;
+            int focusedRow = distributionView.FocusedRowHandle;
+
+            DBRes.AddParam(new SqlParameter("@BegDate", SqlDbType.DateTime)).Value = Convert.ToDateTime(startDateItem.EditValue).Date;
+            DBRes.AddParam(new SqlParameter("@EndDate", SqlDbType.DateTime)).Value = Convert.ToDateTime(endDateItem.EditValue).Date;
+            DBRes.AddParam(new SqlParameter("@BillTypeID", SqlDbType.Int)).Value = NULL.Contains(billTypeItem.EditValue) ? (object)DBNull.Value : billTypeItem.EditValue;
+            DBRes.AddParam(new SqlParameter("@IsHospital", SqlDbType.Bit)).Value = hospitalCheckItem.Checked;
+            DBRes.Fill(dataSet, "Sp_Get_Sto_Tugeelt", "Tugeelt");
+            distributionGrid.DataSource = dataSet.Tables["Tugeelt"];
+
+            if (focusedRow > -1)
+            {
+                distributionView.FocusedRowHandle = distributionView.RowCount > focusedRow ? focusedRow : distributionView.RowCount - 1;
+            }
+
+            DateTime printedStart = Convert.ToDateTime(printedStartItem.EditValue).Date;
+            DateTime printedEnd = Convert.ToDateTime(printedEndItem.EditValue).Date;
+            DBRes.AddParam(new SqlParameter("@BegDate", SqlDbType.DateTime)).Value = printedStart.AddDays(1 - printedStart.Day);
+            DBRes.AddParam(new SqlParameter("@EndDate", SqlDbType.DateTime)).Value = printedEnd.AddDays(1 - printedEnd.Day).AddMonths(1).AddDays(-1);
+            DBRes.Fill(dataSet, "Sp_Get_Sto_Tugeelt_Printed", "Monthly");
+            monthlyGrid.DataSource = dataSet.Tables["Monthly"];
+
+            DBRes.AddParam(new SqlParameter("@BegDate", SqlDbType.DateTime)).Value = printedStart;
+            DBRes.AddParam(new SqlParameter("@EndDate", SqlDbType.DateTime)).Value = printedEnd;
+            DBRes.Fill(dataSet, "Sp_Get_Sto_Tugeelt_Printed", "Daily");
+            printableGrid.DataSource = dataSet.Tables["Daily"];
+
+            isLoading = false;
+            LoadDetails();
+        }
+
+        /// <summary>
+        /// Fills the "Мэдээлэл" grid with the customer's distributions and the "Дэлгэрэнгүй" grid
+        /// with the focused distribution; both are emptied when no row is focused.
+        /// </summary>
+        private void LoadDetails()
+        {
+            int id = -1;
+            try {
+                id = Convert.ToInt32(distributionView.GetFocusedDataRow()["i_ID"]);
+            }
+            catch {
+                id = -1;
+            }
+            DBRes.AddParam(new SqlParameter("@i_ID", SqlDbType.Int)).Value = id;
+            DBRes.Fill(dataSet, "Sp_Get_Sto_Tugeelt_Info", "Info");
+            infoGrid.DataSource = dataSet.Tables["Info"];
+
+            DBRes.AddParam(new SqlParameter("@i_ID", SqlDbType.Int)).Value = id;
+            DBRes.Fill(dataSet, "Sp_Get_Sto_Tugeelt_Detail", "Detail");
+            detailGrid.DataSource = dataSet.Tables["Detail"];
+        }
+
+        private void RefreshState()
+        {
+            bool focused = distributionView.FocusedRowHandle >= 0;
+            saveButton.Enabled = isEditable;
+            takeButton.Enabled = isEditable && focused;
+            takeMenuItem.Enabled = isEditable && focused;
+        }
+
+        private void MainViewFocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
+        {
+            if (isLoading) return;
+            LoadDetails();
+            RefreshState();
+        }
+
+        private void MainGridDoubleClick(object sender, MouseEventArgs e)
+        {
+            if (! _static._MouseCheck(e, distributionView)) return;
+            LoadDetails();
+        }
+
+        private void SaveItemClick(object sender, ItemClickEventArgs e)
+        {
+            AddRecord(null, null);
+        }
+
+        private void RefreshItemClick(object sender, ItemClickEventArgs e)
+        {
+            RefreshAll(null, null);
+        }
+
+        /// <summary>
+        /// "Түгээлт авах" takes the focused distribution off the list, as the issued tab's button
+        /// of the same caption does with its row.
+        /// </summary>
+        private void TakeItemClick(object sender, ItemClickEventArgs e)
+        {
+            int id = -1;
+            try {
+                id = Convert.ToInt32(distributionView.GetFocusedDataRow()["i_ID"]);
+            } catch{
+                return;
+            }
+
+            if (MessageBox.Show("Сонгогдсон мөрийг устгах уу?", "Анхаар", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes ) {
+                return;
+            }
+
+            SqlCommand command = new SqlCommand("DELETE FROM Sto_Tugeelt WHERE i_ID = @i_ID", Conn);
+            command.Parameters.AddWithValue("@i_ID", id);
+            try {
+                command.ExecuteNonQuery();
+            }
+            catch (SqlException ex) {
+                SetOrShowErrMsg("Устгах явцад алдаа гарлаа." + ex.Message);
+                return;
+            }
+            finally {
+                command.Dispose();
+            }
+
+            IsDBChanged = true;
+            RefreshAll(null, null);
+        }
+
+        private void ExcelItemClick(object sender, ItemClickEventArgs e)
+        {
+            ToExcel("Түгээлтийн жагсаалт", distributionGrid);
+        }
+
+        private void PrintItemClick(object sender, ItemClickEventArgs e)
+        {
+            FormPlugin.ShowPrint(distributionGrid, "Түгээлтийн жагсаалт");
+        }
+
+        private void RefreshMenuClick(object sender, EventArgs e)
+        {
+            RefreshItemClick(null, null);
+        }
+
+        private void TakeMenuClick(object sender, EventArgs e)
+        {
+            TakeItemClick(null, null);
+        }
+
+        private void ExcelMenuClick(object sender, EventArgs e)
+        {
+            ExcelItemClick(null, null);
+        }
+
+        private GridControl PrintedGrid()
+        {
+            return printedTabControl.SelectedTabPage == monthlyPage ? monthlyGrid : printableGrid;
+        }
+
+        private void PrintedExcelItemClick(object sender, ItemClickEventArgs e)
+        {
+            ToExcel(printedTabControl.SelectedTabPage.Text, PrintedGrid());
+        }
+
+        private void PrintedPrintItemClick(object sender, ItemClickEventArgs e)
+        {
+            FormPlugin.ShowPrint(PrintedGrid(), printedTabControl.SelectedTabPage.Text);
+        }
+
+        /// <summary>
+        /// All six views share the copy and selection colouring of FManage's grids.
+        /// </summary>
+        private void bandedGridView_RowCellStyle(object sender, RowCellStyleEventArgs e)
+        {
+            GridView gv = sender as GridView;
+            if (gv.IsCellSelected(e.RowHandle, e.Column))
+            {
+                e.Appearance.BackColor = System.Drawing.Color.Blue;
+                e.Appearance.ForeColor = System.Drawing.Color.White;
+            }
+        }
+
+        private void bandedGridView_KeyDown(object sender, KeyEventArgs e)
+        {
+            FManage.OnGridKeyDown(sender, e);
+        }
+
+        private void MainViewRowCellStyle(object sender, RowCellStyleEventArgs e)
+        {
+            bandedGridView_RowCellStyle(sender, e);
+        }
+
+        private void MainViewKeyDown(object sender, KeyEventArgs e)
+        {
+            FManage.OnGridKeyDown(sender, e);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (componentContainer != null)) {

@@ -25,195 +25,195 @@ namespace Sto_Move_Torberel
 {
     public partial class PMain : FormPlugin
     {
-        private IContainer components;
-        private XtraTabControl xtraTabControl1;
-        private XtraTabPage xtraTabPage1;
-        private XtraTabPage xtraTabPage2;
-        private SplitterControl splitterControl1;
-        private BarManager barManager1;
-        private Bar bar1;
-        private BarDockControl barDockControlTop;
-        private BarDockControl barDockControlBottom;
-        private BarDockControl barDockControlLeft;
-        private BarButtonItem barButtonItem4;
-        private BarButtonItem barButtonItem5;
-        private BarButtonItem barButtonItem6;
-        private BarButtonItem barButtonItem7;
-        private BarEditItem barEditItem1;
-        private RepositoryItemDateEdit repositoryItemDateEdit1;
-        private BarEditItem barEditItem2;
-        private RepositoryItemDateEdit repositoryItemDateEdit2;
-        private BarManager barManager2;
-        private Bar bar2;
-        private BarDockControl barDockControl1;
-        private BarDockControl barDockControl2;
-        private BarDockControl barDockControl3;
-        private BarDockControl barDockControl4;
-        private BarEditItem barEditItem3;
-        private RepositoryItemDateEdit repositoryItemDateEdit3;
-        private BarEditItem barEditItem4;
-        private RepositoryItemDateEdit repositoryItemDateEdit4;
-        private BarButtonItem barButtonItem21;
-        private BarDockControl barDockControlRight;
-        private GridControl gridControl1;
-        private BandedGridView bandedGridView1;
-        private BandedGridColumn bandedGridColumn1;
-        private BandedGridColumn bandedGridColumn2;
-        private BandedGridColumn bandedGridColumn3;
-        private BandedGridColumn bandedGridColumn4;
-        private BandedGridColumn bandedGridColumn5;
-        private BandedGridColumn bandedGridColumn6;
-        private BandedGridColumn bandedGridColumn7;
-        private BandedGridColumn bandedGridColumn8;
-        private ContextMenuStrip contextMenuStrip1;
-        private ToolStripMenuItem toolStripMenuItem2;
-        private ToolStripMenuItem toolStripMenuItem1;
-        private BarButtonItem barButtonItem18;
-        private BarButtonItem barButtonItem19;
-        private GridControl gridControl2;
-        private GridView gridView1;
-        private GridColumn gridColumn1;
-        private GridColumn gridColumn2;
-        private GridColumn gridColumn3;
-        private GridColumn gridColumn4;
-        private GridColumn gridColumn5;
-        private GridColumn gridColumn6;
-        private GridColumn gridColumn7;
-        private GridColumn gridColumn8;
-        private GridColumn gridColumn9;
-        private GridColumn gridColumn10;
-        private BarCheckItem barCheckItem2;
-        private BandedGridColumn bandedGridColumn9;
-        private BandedGridColumn bandedGridColumn10;
-        private BandedGridColumn bandedGridColumn11;
-        private BandedGridColumn bandedGridColumn12;
-        private BandedGridColumn bandedGridColumn13;
-        private GridColumn gridColumn11;
-        private RepositoryItemComboBox repositoryItemComboBox1;
-        private BandedGridColumn bandedGridColumn14;
-        private BandedGridColumn bandedGridColumn15;
-        private BandedGridColumn bandedGridColumn16;
-        private GridColumn gridColumn12;
-        private GridColumn gridColumn13;
-        private GridColumn gridColumn14;
-        private GridColumn gridColumn15;
-        private ToolStripSeparator toolStripSeparator1;
-        private ToolStripMenuItem toolStripMenuItem5;
-        private GridColumn gridColumn16;
-        private GridControl gridControl3;
-        private BandedGridView bandedGridView2;
-        private BandedGridColumn bandedGridColumn17;
-        private BandedGridColumn bandedGridColumn18;
-        private BandedGridColumn bandedGridColumn19;
-        private BandedGridColumn bandedGridColumn20;
-        private BandedGridColumn bandedGridColumn21;
-        private BandedGridColumn bandedGridColumn22;
-        private BandedGridColumn bandedGridColumn23;
-        private BandedGridColumn bandedGridColumn24;
-        private BandedGridColumn bandedGridColumn25;
-        private BandedGridColumn bandedGridColumn26;
-        private BandedGridColumn bandedGridColumn27;
-        private BandedGridColumn bandedGridColumn28;
-        private GroupControl groupControl1;
-        private SplitterControl splitterControl2;
-        private GroupControl groupControl2;
-        private GridControl gridControl4;
-        private BandedGridView bandedGridView3;
-        private BandedGridColumn bandedGridColumn29;
-        private BandedGridColumn bandedGridColumn30;
-        private BandedGridColumn bandedGridColumn31;
-        private BandedGridColumn bandedGridColumn32;
-        private BandedGridColumn bandedGridColumn33;
-        private BandedGridColumn bandedGridColumn34;
-        private BandedGridColumn bandedGridColumn35;
-        private BandedGridColumn bandedGridColumn36;
-        private BandedGridColumn bandedGridColumn37;
-        private BandedGridColumn bandedGridColumn38;
-        private BandedGridColumn bandedGridColumn39;
-        private BandedGridColumn bandedGridColumn40;
-        private BandedGridColumn bandedGridColumn41;
-        private BandedGridColumn bandedGridColumn42;
-        private BandedGridColumn bandedGridColumn43;
-        private BandedGridColumn bandedGridColumn44;
-        private BandedGridColumn bandedGridColumn45;
-        private GridColumn gridColumn17;
-        private GridColumn gridColumn18;
-        private XtraTabControl xtraTabControl2;
-        private XtraTabPage xtraTabPage3;
-        private XtraTabPage xtraTabPage4;
-        private GridControl gridControl5;
-        private GridView gridView2;
-        private GridColumn gridColumn19;
-        private GridColumn gridColumn20;
-        private GridColumn gridColumn21;
-        private GridColumn gridColumn22;
-        private GridColumn gridColumn23;
-        private GridColumn gridColumn24;
-        private GridColumn gridColumn25;
-        private GridColumn gridColumn26;
-        private GridColumn gridColumn27;
-        private GridColumn gridColumn28;
-        private GridColumn gridColumn29;
-        private GridColumn gridColumn30;
-        private GridColumn gridColumn31;
-        private GridColumn gridColumn32;
-        private GridColumn gridColumn33;
-        private GridColumn gridColumn34;
-        private GridColumn gridColumn35;
-        private GridColumn gridColumn36;
-        private BarButtonItem barButtonItem22;
-        private BandedGridColumn bandedGridColumn46;
-        private BandedGridColumn bandedGridColumn47;
-        private GridBand gridBand1;
-        private GridBand gridBand2;
-        private GridBand gridBand3;
-        private GridBand gridBand4;
-        private GridBand gridBand5;
-        private GridBand gridBand6;
-        private GridBand gridBand7;
-        private XtraTabPage xtraTabPage5;
-        private GridControl gridControl6;
-        private GridView gridView4;
-        private GridColumn gridColumn37;
-        private GridColumn gridColumn38;
-        private GridColumn gridColumn39;
-        private Panel panel1;
-        private SimpleButton simpleButton1;
-        private SimpleButton simpleButton2;
-        private SimpleButton simpleButton3;
-        private SimpleButton simpleButton4;
-        private ContextMenuStrip contextMenuStrip2;
-        private ToolStripMenuItem toolStripMenuItem3;
-        private ToolStripMenuItem toolStripMenuItem4;
-        private BandedGridColumn bandedGridColumn48;
-        private BandedGridColumn bandedGridColumn49;
-        private GridColumn gridColumn40;
-        private GridColumn gridColumn41;
-        private GridColumn gridColumn42;
-        private BandedGridColumn bandedGridColumn50;
-        private BandedGridColumn bandedGridColumn51;
-        private BandedGridColumn bandedGridColumn52;
-        private BandedGridColumn bandedGridColumn53;
-        private BandedGridColumn bandedGridColumn54;
-        private Panel panel2;
-        private GridBand gridBand8;
-        private GridBand gridBand9;
-        private GridBand gridBand10;
-        private GridBand gridBand11;
-        private BandedGridColumn bandedGridColumn55;
-        private BandedGridColumn bandedGridColumn56;
-        private GridBand gridBand12;
-        private GridBand gridBand13;
-        private GridBand gridBand14;
-        private GridBand gridBand15;
-        private GridBand gridBand16;
-        private BarEditItem barEditItem5;
-        private RepositoryItemLookUpEdit repositoryItemLookUpEdit1;
+        private IContainer componentContainer;
+        private XtraTabControl mainTabControl;
+        private XtraTabPage distributionPage;
+        private XtraTabPage printedPage;
+        private SplitterControl distributionSplitter;
+        private BarManager distributionBarManager;
+        private Bar distributionBar;
+        private BarDockControl barDockTop;
+        private BarDockControl barDockBottom;
+        private BarDockControl barDockLeft;
+        private BarButtonItem saveButton;
+        private BarButtonItem refreshButton;
+        private BarButtonItem takeButton;
+        private BarButtonItem excelButton;
+        private BarEditItem startDateItem;
+        private RepositoryItemDateEdit startDateEdit;
+        private BarEditItem endDateItem;
+        private RepositoryItemDateEdit endDateEdit;
+        private BarManager printedBarManager;
+        private Bar printedBar;
+        private BarDockControl printedDockTop;
+        private BarDockControl printedDockBottom;
+        private BarDockControl printedDockLeft;
+        private BarDockControl printedDockRight;
+        private BarEditItem printedStartItem;
+        private RepositoryItemDateEdit printedStartEdit;
+        private BarEditItem printedEndItem;
+        private RepositoryItemDateEdit printedEndEdit;
+        private BarButtonItem printedExcelButton;
+        private BarDockControl barDockRight;
+        private GridControl infoGrid;
+        private BandedGridView infoView;
+        private BandedGridColumn infoPhoneColumn;
+        private BandedGridColumn infoBillTypeColumn;
+        private BandedGridColumn infoDiscountColumn;
+        private BandedGridColumn infoFractionColumn;
+        private BandedGridColumn infoVatColumn;
+        private BandedGridColumn infoCustomerNameColumn;
+        private BandedGridColumn infoBalanceColumn;
+        private BandedGridColumn infoMeasureColumn;
+        private ContextMenuStrip distributionMenu;
+        private ToolStripMenuItem refreshMenuItem;
+        private ToolStripMenuItem takeMenuItem;
+        private BarButtonItem printButton;
+        private BarButtonItem printedPrintButton;
+        private GridControl monthlyGrid;
+        private GridView monthlyView;
+        private GridColumn monthlyDateColumn;
+        private GridColumn monthlyStatusColumn;
+        private GridColumn monthlyTypeColumn;
+        private GridColumn monthlyKind1Column;
+        private GridColumn monthlyKind7Column;
+        private GridColumn monthlyBillTypeColumn;
+        private GridColumn monthlyDiscountColumn;
+        private GridColumn monthlyHouseholdColumn;
+        private GridColumn monthlyHospitalColumn;
+        private GridColumn monthlySettManColumn;
+        private BarCheckItem hospitalCheckItem;
+        private BandedGridColumn infoPayAmountColumn;
+        private BandedGridColumn infoAmountColumn;
+        private BandedGridColumn infoHouseholdRateColumn;
+        private BandedGridColumn infoPaidColumn;
+        private BandedGridColumn infoHouseholdColumn;
+        private GridColumn monthlyPhoneColumn;
+        private RepositoryItemComboBox scopeComboBox;
+        private BandedGridColumn infoCustomerColumn;
+        private BandedGridColumn infoOtherDiscountColumn;
+        private BandedGridColumn infoBalanceDateColumn;
+        private GridColumn monthlyCancelColumn;
+        private GridColumn monthlyCustomerColumn;
+        private GridColumn monthlyOtherDiscountColumn;
+        private GridColumn monthlyBalanceColumn;
+        private ToolStripSeparator menuSeparator;
+        private ToolStripMenuItem excelMenuItem;
+        private GridColumn monthlyTabNoColumn;
+        private GridControl distributionGrid;
+        private BandedGridView distributionView;
+        private BandedGridColumn dateColumn;
+        private BandedGridColumn registerNoColumn;
+        private BandedGridColumn specNoColumn;
+        private BandedGridColumn discountColumn;
+        private BandedGridColumn amountColumn;
+        private BandedGridColumn payAmountColumn;
+        private BandedGridColumn balanceColumn;
+        private BandedGridColumn discount2Column;
+        private BandedGridColumn payAmount2Column;
+        private BandedGridColumn amount2Column;
+        private BandedGridColumn balance2Column;
+        private BandedGridColumn customerNameColumn;
+        private GroupControl infoGroup;
+        private SplitterControl detailSplitter;
+        private GroupControl detailGroup;
+        private GridControl detailGrid;
+        private BandedGridView detailView;
+        private BandedGridColumn detailCustomerColumn;
+        private BandedGridColumn detailPhoneColumn;
+        private BandedGridColumn detailHouseholdColumn;
+        private BandedGridColumn detailBillTypeColumn;
+        private BandedGridColumn detailDiscountColumn;
+        private BandedGridColumn detailMeasureColumn;
+        private BandedGridColumn detailWeightColumn;
+        private BandedGridColumn detailAmountColumn;
+        private BandedGridColumn detailPurchaseColumn;
+        private BandedGridColumn detailVatColumn;
+        private BandedGridColumn detailPayAmountColumn;
+        private BandedGridColumn detailPaidColumn;
+        private BandedGridColumn detailOtherDiscountColumn;
+        private BandedGridColumn detailBalanceDateColumn;
+        private BandedGridColumn detailCustomerNameColumn;
+        private BandedGridColumn detailBalanceColumn;
+        private BandedGridColumn typeColumn;
+        private GridColumn monthlyPayAmountColumn;
+        private GridColumn monthlyAmountColumn;
+        private XtraTabControl printedTabControl;
+        private XtraTabPage dailyPage;
+        private XtraTabPage monthlyPage;
+        private GridControl printableGrid;
+        private GridView dailyView;
+        private GridColumn dailyDateColumn;
+        private GridColumn dailyStatusColumn;
+        private GridColumn dailyTypeColumn;
+        private GridColumn dailyTabNoColumn;
+        private GridColumn dailyCancelColumn;
+        private GridColumn dailyKind1Column;
+        private GridColumn dailyCustomerColumn;
+        private GridColumn dailyPhoneColumn;
+        private GridColumn dailyKind7Column;
+        private GridColumn dailyBillTypeColumn;
+        private GridColumn dailyDiscountColumn;
+        private GridColumn dailyHouseholdColumn;
+        private GridColumn dailyHospitalColumn;
+        private GridColumn dailyWeightColumn;
+        private GridColumn dailyAmountColumn;
+        private GridColumn dailyOtherDiscountColumn;
+        private GridColumn dailyBalanceColumn;
+        private GridColumn dailySettManColumn;
+        private BarButtonItem issueButton;
+        private BandedGridColumn measureColumn;
+        private BandedGridColumn cancelColumn;
+        private GridBand detailMainBand;
+        private GridBand detailPurchaseBand;
+        private GridBand detailWeightBand;
+        private GridBand detailCancelBand;
+        private GridBand detailPastBalanceBand;
+        private GridBand detailPayBand;
+        private GridBand detailOtherBand;
+        private XtraTabPage issuedPage;
+        private GridControl dataGrid;
+        private GridView gridView;
+        private GridColumn issuedTypeColumn;
+        private GridColumn issuedAmountColumn;
+        private GridColumn issuedCustomerColumn;
+        private Panel issuedButtonPanel;
+        private SimpleButton xmlButton;
+        private SimpleButton issuedTakeButton;
+        private SimpleButton issuedRefreshButton;
+        private SimpleButton issuedSaveButton;
+        private ContextMenuStrip issuedMenu;
+        private ToolStripMenuItem issuedRefreshMenuItem;
+        private ToolStripMenuItem issuedTakeMenuItem;
+        private BandedGridColumn householdColumn;
+        private BandedGridColumn hospital2Column;
+        private GridColumn monthlySpecNoColumn;
+        private GridColumn dailySpecNoColumn;
+        private GridColumn issuedDateColumn;
+        private BandedGridColumn hospitalColumn;
+        private BandedGridColumn hospitalPercentColumn;
+        private BandedGridColumn serviceColumn;
+        private BandedGridColumn service2Column;
+        private BandedGridColumn tabNoColumn;
+        private Panel detailPanel;
+        private GridBand generalBand;
+        private GridBand otherDiscountBand;
+        private GridBand weightBand;
+        private GridBand customerBand;
+        private BandedGridColumn phoneColumn;
+        private BandedGridColumn systemNoColumn;
+        private GridBand infoMainBand;
+        private GridBand infoWeightBand;
+        private GridBand infoPayBand;
+        private GridBand infoHouseholdBand;
+        private GridBand infoCustomerBand;
+        private BarEditItem billTypeItem;
+        private RepositoryItemLookUpEdit billTypeLookUp;
         /// <summary>
         /// One DataSet per window instance, created with the object, so it is never null in the
         /// constructor or in later handlers.
         /// </summary>
-        private DataSet ds = new DataSet();
+        private DataSet dataSet = new DataSet();
         #region Variables
         /// <summary>
         /// These are field initializers, so each instance resolves them once, before any
@@ -239,36 +239,36 @@ namespace Sto_Move_Torberel
             // Each lookup result is cast straight to Image. A null result leaves the glyph empty
             // without error. An object of another type throws InvalidCastException and aborts
             // construction of the whole window.
-            barButtonItem4.Glyph = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901109));
-            barButtonItem5.Glyph = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901135));
-            barButtonItem6.Glyph = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901122));
-            // barButtonItem18 and barButtonItem19 pass the same key, so they always show the same
+            saveButton.Glyph = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901109));
+            refreshButton.Glyph = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901135));
+            takeButton.Glyph = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901122));
+            // printButton and printedPrintButton pass the same key, so they always show the same
             // glyph.
-            barButtonItem18.Glyph = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901089));
-            barButtonItem19.Glyph = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901089));
-            // barCheckItem2, barButtonItem7 and barButtonItem21 share this key. Changing one
+            printButton.Glyph = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901089));
+            printedPrintButton.Glyph = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901089));
+            // hospitalCheckItem, excelButton and printedExcelButton share this key. Changing one
             // without the others makes their images differ.
-            barCheckItem2.Glyph = (Image)_static.rm.GetObject(ResourceStrings.bu(-997874515));
+            hospitalCheckItem.Glyph = (Image)_static.rm.GetObject(ResourceStrings.bu(-997874515));
 
-            // These menu items reuse the keys of barButtonItem5, barButtonItem6 and
-            // barButtonItem18, so each shows the same image as that bar button. Keep the keys in
+            // These menu items reuse the keys of refreshButton, takeButton and
+            // printButton, so each shows the same image as that bar button. Keep the keys in
             // step when one of them changes.
-            toolStripMenuItem2.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901135));
-            toolStripMenuItem1.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901122));
-            toolStripMenuItem5.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901089));
+            refreshMenuItem.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901135));
+            takeMenuItem.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901122));
+            excelMenuItem.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901089));
 
-            // The buttons follow the same pairing: simpleButton4, 3 and 2 match barButtonItem4, 5
-            // and 6. simpleButton1 has a key not used anywhere else in this constructor.
-            simpleButton4.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901109));
-            simpleButton3.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901135));
-            simpleButton2.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901122));
-            simpleButton1.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997874536));
-            // toolStripMenuItem3 and toolStripMenuItem4 repeat the keys of toolStripMenuItem2 and
-            // toolStripMenuItem1.
-            toolStripMenuItem3.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901135));
-            toolStripMenuItem4.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901122));
-            barButtonItem7.Glyph = (Image)_static.rm.GetObject(ResourceStrings.bu(-997874515));
-            barButtonItem21.Glyph = (Image)_static.rm.GetObject(ResourceStrings.bu(-997874515));
+            // The buttons follow the same pairing: issuedSaveButton, 3 and 2 match saveButton, 5
+            // and 6. xmlButton has a key not used anywhere else in this constructor.
+            issuedSaveButton.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901109));
+            issuedRefreshButton.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901135));
+            issuedTakeButton.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901122));
+            xmlButton.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997874536));
+            // issuedRefreshMenuItem and issuedTakeMenuItem repeat the keys of refreshMenuItem and
+            // takeMenuItem.
+            issuedRefreshMenuItem.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901135));
+            issuedTakeMenuItem.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901122));
+            excelButton.Glyph = (Image)_static.rm.GetObject(ResourceStrings.bu(-997874515));
+            printedExcelButton.Glyph = (Image)_static.rm.GetObject(ResourceStrings.bu(-997874515));
             #endregion
             #region Events
 
@@ -276,56 +276,56 @@ namespace Sto_Move_Torberel
             // edit, and one regular-expression mask. Display and edit formats match, so a value
             // looks the same whether or not the editor is active. A change here must be copied to
             // the other three, or the date filters will show or accept dates differently.
-            repositoryItemDateEdit1.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            repositoryItemDateEdit1.DisplayFormat.FormatString = ResourceStrings.bu(-997909013);
-            repositoryItemDateEdit1.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            repositoryItemDateEdit1.EditFormat.FormatString = ResourceStrings.bu(-997909013);
+            startDateEdit.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            startDateEdit.DisplayFormat.FormatString = ResourceStrings.bu(-997909013);
+            startDateEdit.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            startDateEdit.EditFormat.FormatString = ResourceStrings.bu(-997909013);
             // A RegEx mask checks typed text against the pattern, not against a date format. The
             // mask and the format string must therefore describe the same layout, or text the mask
             // accepts may fail to parse as a date.
-            repositoryItemDateEdit1.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
-            repositoryItemDateEdit1.Mask.EditMask = ResourceStrings.bu(-997889618);
+            startDateEdit.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            startDateEdit.Mask.EditMask = ResourceStrings.bu(-997889618);
 
-            repositoryItemDateEdit2.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            repositoryItemDateEdit2.DisplayFormat.FormatString = ResourceStrings.bu(-997909013);
-            repositoryItemDateEdit2.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            repositoryItemDateEdit2.EditFormat.FormatString = ResourceStrings.bu(-997909013);
-            repositoryItemDateEdit2.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
-            repositoryItemDateEdit2.Mask.EditMask = ResourceStrings.bu(-997889618);
+            endDateEdit.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            endDateEdit.DisplayFormat.FormatString = ResourceStrings.bu(-997909013);
+            endDateEdit.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            endDateEdit.EditFormat.FormatString = ResourceStrings.bu(-997909013);
+            endDateEdit.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            endDateEdit.Mask.EditMask = ResourceStrings.bu(-997889618);
 
-            repositoryItemDateEdit3.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            repositoryItemDateEdit3.DisplayFormat.FormatString = ResourceStrings.bu(-997909013);
-            repositoryItemDateEdit3.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            repositoryItemDateEdit3.EditFormat.FormatString = ResourceStrings.bu(-997909013);
-            repositoryItemDateEdit3.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
-            repositoryItemDateEdit3.Mask.EditMask = ResourceStrings.bu(-997889618);
+            printedStartEdit.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            printedStartEdit.DisplayFormat.FormatString = ResourceStrings.bu(-997909013);
+            printedStartEdit.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            printedStartEdit.EditFormat.FormatString = ResourceStrings.bu(-997909013);
+            printedStartEdit.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            printedStartEdit.Mask.EditMask = ResourceStrings.bu(-997889618);
 
-            repositoryItemDateEdit4.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            repositoryItemDateEdit4.DisplayFormat.FormatString = ResourceStrings.bu(-997909013);
-            repositoryItemDateEdit4.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            repositoryItemDateEdit4.EditFormat.FormatString = ResourceStrings.bu(-997909013);
-            repositoryItemDateEdit4.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
-            repositoryItemDateEdit4.Mask.EditMask = ResourceStrings.bu(-997889618);
+            printedEndEdit.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            printedEndEdit.DisplayFormat.FormatString = ResourceStrings.bu(-997909013);
+            printedEndEdit.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            printedEndEdit.EditFormat.FormatString = ResourceStrings.bu(-997909013);
+            printedEndEdit.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            printedEndEdit.Mask.EditMask = ResourceStrings.bu(-997889618);
 
-            // The same two handlers serve all five views. gridView1, gridView2 and gridView4 are
+            // The same two handlers serve all five views. monthlyView, dailyView and gridView are
             // plain GridView, so the handlers must treat the sender as a GridView, not a
             // BandedGridView, or a cast will fail for those views.
-            this.bandedGridView1.RowCellStyle += bandedGridView_RowCellStyle;
-            this.bandedGridView1.KeyDown += bandedGridView_KeyDown;
+            this.infoView.RowCellStyle += bandedGridView_RowCellStyle;
+            this.infoView.KeyDown += bandedGridView_KeyDown;
 
-            // bandedGridView2 is not subscribed here, so its cells and keys do not go through
+            // distributionView is not subscribed here, so its cells and keys do not go through
             // these handlers.
-            this.bandedGridView3.RowCellStyle += bandedGridView_RowCellStyle;
-            this.bandedGridView3.KeyDown += bandedGridView_KeyDown;
+            this.detailView.RowCellStyle += bandedGridView_RowCellStyle;
+            this.detailView.KeyDown += bandedGridView_KeyDown;
 
-            gridView1.RowCellStyle += bandedGridView_RowCellStyle;
-            gridView1.KeyDown += bandedGridView_KeyDown;
+            monthlyView.RowCellStyle += bandedGridView_RowCellStyle;
+            monthlyView.KeyDown += bandedGridView_KeyDown;
 
-            gridView2.RowCellStyle += bandedGridView_RowCellStyle;
-            gridView2.KeyDown += bandedGridView_KeyDown;
+            dailyView.RowCellStyle += bandedGridView_RowCellStyle;
+            dailyView.KeyDown += bandedGridView_KeyDown;
 
-            gridView4.RowCellStyle += bandedGridView_RowCellStyle;
-            gridView4.KeyDown += bandedGridView_KeyDown;
+            gridView.RowCellStyle += bandedGridView_RowCellStyle;
+            gridView.KeyDown += bandedGridView_KeyDown;
 
 
             #endregion
