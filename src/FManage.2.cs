@@ -646,12 +646,12 @@ namespace Sto_Move_Torberel
             // and the user cannot change it.
             if (!NULL.Contains(this.WarehouseEdit._GetColumnValue("is_vat")) && Convert.ToBoolean(this.WarehouseEdit._GetColumnValue("is_vat")))
             {
-                frmManLine.lueVAT_zarlaga.EditValue = "НӨАТ-тэй";
+                frmManLine.lueVAT_zarlaga.EditValue = "S";
                 frmManLine.lueVAT_zarlaga.Properties.ReadOnly = true;
             }
             else
             {
-                frmManLine.lueVAT_zarlaga.EditValue = "без НӨАТ";
+                frmManLine.lueVAT_zarlaga.EditValue = "Z";
             }
 
             frmManLine.isEditable = (base.isEditable & this.hasVatFlag);
@@ -706,7 +706,7 @@ namespace Sto_Move_Torberel
             frmManLine.deDate.EditValue = movesView.GetFocusedDataRow()["eid"];
             if (!NULL.Contains(movesView.GetFocusedDataRow()["flm_trtype"]) && Convert.ToBoolean(movesView.GetFocusedDataRow()["flm_trtype"]))
             {
-                frmManLine.lueVAT_zarlaga.EditValue = "НӨАТ-тэй";
+                frmManLine.lueVAT_zarlaga.EditValue = "S";
                 if (!NULL.Contains(this.WarehouseEdit._GetColumnValue("is_vat")) && Convert.ToBoolean(this.WarehouseEdit._GetColumnValue("is_vat")))
                 {
                     frmManLine.lueVAT_zarlaga.Properties.ReadOnly = true;
@@ -714,7 +714,7 @@ namespace Sto_Move_Torberel
             }
             else
             {
-                frmManLine.lueVAT_zarlaga.EditValue = "без НӨАТ";
+                frmManLine.lueVAT_zarlaga.EditValue = "Z";
             }
 
             frmManLine.isEditable = (base.isEditable & this.hasVatFlag) && !isConfirmed;
@@ -757,7 +757,7 @@ namespace Sto_Move_Torberel
 
             // Lines are deleted before their header in one transaction, so a failure leaves both
             // in place.
-            SqlCommand cmd = new SqlCommand("DELETE FJMovesLine o WHERE o.flm_flm_id = @flm_id; DELETE FUJIFILM_Moves WHERE id = @flm_id", Conn);
+            SqlCommand cmd = new SqlCommand("DELETE o FROM FJMovesLine o WHERE o.flm_flm_id = @flm_id; DELETE FUJIFILM_Moves WHERE id = @flm_id", Conn);
             cmd.Transaction = tr;
             cmd.Parameters.Add("@flm_id", SqlDbType.VarChar, 20).Value = id;
             cmd.Parameters.Add("@UserID", SqlDbType.Int).Value = UserID;

@@ -217,16 +217,16 @@ namespace Sto_Move_Torberel
                     FManageMoveHead form = new FManageMoveHead();
                     form.Conn = Conn;
                     form.is_orlogo = false;
-                    // When the active warehouse has is_vat set, VAT mode is forced to "Хувь" and
-                    // locked. Otherwise it defaults to "Тумен" and stays editable.
+                    // When the active warehouse has is_vat set, VAT mode is forced to "S" and
+                    // locked. Otherwise it defaults to "Z" and stays editable.
                     if (!NULL.Contains(WarehouseEdit._GetColumnValue("is_vat")) && Convert.ToBoolean(WarehouseEdit._GetColumnValue("is_vat")))
                     {
-                        form.lueVAT_zarlaga.EditValue = "Хувь";
+                        form.lueVAT_zarlaga.EditValue = "S";
                         form.lueVAT_zarlaga.Properties.ReadOnly = true;
                     }
                     else 
                     { 
-                        form.lueVAT_zarlaga.EditValue = "Тумен";
+                        form.lueVAT_zarlaga.EditValue = "Z";
                     }
                     form.isEditable = isEditable && hasVatFlag;
                     form.isBatlah = isBatlah;
@@ -277,7 +277,7 @@ namespace Sto_Move_Torberel
                     // both the row and the warehouse have is_vat set.
                     if (!NULL.Contains(viewLinesZarlaga.GetFocusedDataRow()["is_vat"]) && Convert.ToBoolean(viewLinesZarlaga.GetFocusedDataRow()["is_vat"]))
                     {
-                        form.lueVAT_zarlaga.EditValue = "Хувь";
+                        form.lueVAT_zarlaga.EditValue = "S";
                         if (!NULL.Contains(WarehouseEdit._GetColumnValue("is_vat")) && Convert.ToBoolean(WarehouseEdit._GetColumnValue("is_vat")))
                         {
                             form.lueVAT_zarlaga.Properties.ReadOnly = true;
@@ -285,7 +285,7 @@ namespace Sto_Move_Torberel
                     }
                     else 
                     { 
-                        form.lueVAT_zarlaga.EditValue = "Тумен";
+                        form.lueVAT_zarlaga.EditValue = "Z";
                     }
                     form.tbZarlagaVAT_BaiguullagaName.EditValue = viewLinesZarlaga.GetFocusedDataRow()["vat_name"];
                     form.tbZarlagaVAT_BaiguullagaRegno.EditValue = viewLinesZarlaga.GetFocusedDataRow()["vat_regno"];

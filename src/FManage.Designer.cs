@@ -1217,11 +1217,11 @@ namespace Sto_Move_Torberel
             this.lookupPartner.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.lookupPartner.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
-            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("measure_name", "Хэмжих нэгж")});
-            this.lookupPartner.Properties.DisplayMember = "measure_name";
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Name", "Хэмжих нэгж")});
+            this.lookupPartner.Properties.DisplayMember = "Name";
             this.lookupPartner.Properties.NullText = "";
             this.lookupPartner.Properties.ReadOnly = true;
-            this.lookupPartner.Properties.ValueMember = "tbl_measure_id";
+            this.lookupPartner.Properties.ValueMember = "Name";
             this.lookupPartner.Size = new System.Drawing.Size(80, 20);
             this.lookupPartner.TabIndex = 67;
             // 
@@ -2428,14 +2428,14 @@ namespace Sto_Move_Torberel
             new DevExpress.XtraEditors.Controls.EditorButton(),
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Delete)});
             this.lueFromPartner.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
-            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("tbl_partner_tolgoy_name", 150, "Нэр"),
+            new DevExpress.XtraEditors.Controls.LookUpColumnInfo("PRTNR_NAME", 150, "Нэр"),
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("tbl_staff_name", 100, "Захирал"),
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("tbl_district_code", 100, "Код")});
-            this.lueFromPartner.Properties.DisplayMember = "tbl_partner_tolgoy_name";
+            this.lueFromPartner.Properties.DisplayMember = "PRTNR_NAME";
             this.lueFromPartner.Properties.NullText = "";
             this.lueFromPartner.Properties.PopupWidth = 350;
             this.lueFromPartner.Properties.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.DoubleClick;
-            this.lueFromPartner.Properties.ValueMember = "tbl_partner_tolgoy_id";
+            this.lueFromPartner.Properties.ValueMember = "id";
             this.lueFromPartner.Size = new System.Drawing.Size(319, 20);
             this.lueFromPartner.TabIndex = 3;
             this.lueFromPartner.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(OnPartnerButtonPressed);

@@ -133,7 +133,7 @@ namespace Sto_Move_Torberel
             i_to_wh_id = this.parent_form.WarehouseEdit._choosed_id;
             // A null partner value converts to 0 here, not -1.
             i_from_customer_id = Convert.ToInt32(this.parent_form.lueFromPartner.EditValue);
-            String regno = this.parent_form.lueFromPartner.GetColumnValue("regno").ToString();
+            String regno = this.parent_form.lueFromPartner.GetColumnValue("PRTNR_REGNO").ToString();
             // A partner regno shorter than 7 characters is ignored. The automatic regno lookup in
             // lueVAT_type_EditValueChanged then never fires.
             if (regno.Length >= 7)
@@ -494,7 +494,7 @@ namespace Sto_Move_Torberel
                 +" VALUES(@i_torberel_id, @to_wh_id, DATEPART(YEAR, @dt_event), DATEPART(MONTH, @dt_event), @dt_event, GETDATE(),"
                              + " @sender_name, @sender_regno, 1, @is_tatvar, @tatvar_baiguullaga_regno, @tatvar_baiguullaga_name, "
                             + "@to_customer_id, @is_orlogo, @created_by, 0, @vatPercent, @vatCityTax_isEnabled, @vatCityTax_Percent, "
-                          + "@eBarimtDate, @vatcustomerTin "
+                          + "@eBarimtDate, @vatcustomerTin, "
                          + "@eBarimtDB_Address, @eBarimtDB_User, @eBarimtDB_Pass "
                    + ")" + " SELECT full_id FROM NormDaliulgaHead WHERE Id = SCOPE_IDENTITY()";
 
@@ -506,7 +506,7 @@ namespace Sto_Move_Torberel
                         + " sender_name = @sender_name, sender_regno = @sender_regno, is_tatvar = 1, is_tatvar_zarlaga_vat = 0, is_tatvar_zarlaga_vat_english = @is_tatvar, tatvar_baiguullaga_regno = @tatvar_baiguullaga_regno, "
                         + " tatvar_baiguullaga_name = @tatvar_baiguullaga_name, to_customer_id = @to_customer_id, is_orlogo = @is_orlogo, last_modified_by = @created_by, "
                         + " vatPercent = @vatPercent, vatCityTax_isEnabled = @vatCityTax_isEnabled, vatCityTax_Percent = @vatCityTax_Percent, "
-                +" eBarimtDate = @eBarimtDate, vatcustomerTin = @vatcustomerTin "
+                +" eBarimtDate = @eBarimtDate, vatcustomerTin = @vatcustomerTin, "
                                 + " eBarimtDB_Address = @eBarimtDB_Address, eBarimtDB_User = @eBarimtDB_User, eBarimtDB_Pass = @eBarimtDB_Pass "
                         + "WHERE full_id = @full_id";
                 cmd.Parameters.Add("@full_id", SqlDbType.NVarChar, 50).Value = full_id;
@@ -562,6 +562,15 @@ namespace Sto_Move_Torberel
             cmd.Parameters.Add("@created_by", SqlDbType.Int).Value = FormPlugin.UserID;
 
             cmd.Parameters.Add("@vatPercent", SqlDbType.Decimal).Value = DefaultSettings.vat_percent;
+            // The sender is the document's partner; the city tax and the e-receipt database come
+            // from the host's settings.
+            cmd.Parameters.Add("@sender_name", SqlDbType.NVarChar, 200).Value = this.parent_form.lueFromPartner.Text;
+            cmd.Parameters.Add("@sender_regno", SqlDbType.NVarChar, 50).Value = s_from_customer_regno;
+            cmd.Parameters.Add("@vatCityTax_isEnabled", SqlDbType.Bit).Value = DefaultSettings.vatCityTax_isEnabled;
+            cmd.Parameters.Add("@vatCityTax_Percent", SqlDbType.Decimal).Value = DefaultSettings.vatCityTax_Percent;
+            cmd.Parameters.Add("@eBarimtDB_Address", SqlDbType.NVarChar, 200).Value = DefaultSettings.eBarimtDB_Address;
+            cmd.Parameters.Add("@eBarimtDB_User", SqlDbType.NVarChar, 100).Value = DefaultSettings.eBarimtDB_User;
+            cmd.Parameters.Add("@eBarimtDB_Pass", SqlDbType.NVarChar, 100).Value = DefaultSettings.eBarimtDB_Pass;
 
             if (!NULL.Contains(deEBarimtDate.EditValue))
             {
@@ -679,6 +688,7 @@ namespace Sto_Move_Torberel
             SqlCommand cmdEBarimt = new SqlCommand(string.Empty, Conn);
             cmdEBarimt.Transaction = transaction;
             cmdEBarimt.CommandText = "EBarimtInsertForNormDaliulgaHead";
+            cmdEBarimt.CommandType = CommandType.StoredProcedure;
             if (is_orlogo)
             {
                 // The base id passed to the procedure is "NH" for compensation income and
@@ -738,6 +748,7 @@ namespace Sto_Move_Torberel
             SqlCommand cmdEBarimt = new SqlCommand(string.Empty, Conn);
             cmdEBarimt.Transaction = transaction;
             cmdEBarimt.CommandText = "EBarimtDeleteForNormDaliulgaHead";
+            cmdEBarimt.CommandType = CommandType.StoredProcedure;
             cmdEBarimt.Parameters.Add("@full_id", SqlDbType.NVarChar, 50).Value = full_id;
             if (is_orlogo)
             {
