@@ -164,7 +164,7 @@ namespace Sto_Move_Torberel
                 
                 // In edit mode, the existing line is loaded and the product, barcode and lot
                 // fields are made read-only, so only quantity, price and notes change.
-                DBRes.Fill(ds, "ProductPlace" + recordId.ToString(), "tTmep");
+                DBRes.Fill(ds, "ProductPlace " + recordId.ToString(), "tTmep");
                 tbDistName.EditValue = ds.Tables["tTmep"].Rows[0]["DistName"].ToString();
                 lueProducts._moduleName = "val_ProductPQtyP";
                 lueProducts._sSQL = "val_ProductQtyP " + parent_form.WarehouseEdit.EditValue.ToString() + "," + ds.Tables["tTmep"].Rows[0]["Product_id"].ToString();
@@ -372,7 +372,7 @@ namespace Sto_Move_Torberel
                 if (parent_form != null)
                 {
                     parent_form.LoadZarlaga();
-                    SetFocusNewRow_OnGrid(parent_form.gvGridLines_z, parent_form.Data.Tables[parent_form.tLinesZarlaga], recordId, "ID");
+                    SetFocusNewRow_OnGrid(parent_form.gvGridLines_z, parent_form.Data.Tables[parent_form.tLinesZarlaga], recordId, "i_ID");
                     parent_form.IsDBChanged = true;
                 }
 
@@ -731,7 +731,7 @@ namespace Sto_Move_Torberel
                 decimal usedQty = 0;
                 foreach (DataRow row in parent_form.Data.Tables[parent_form.tLinesZarlaga].Select(ResourceStrings.bu(-997873772) + lueBarCode._GetColumnValue("BarCode").ToString() + "'"))
                 {
-                    if (Convert.ToInt32(row["ID"]) != recordId)
+                    if (Convert.ToInt32(row["i_ID"]) != recordId)
                     {
                         usedQty += Convert.ToDecimal(row["Qty"]);
                     }
