@@ -13,9 +13,10 @@ namespace Sto_Move_Torberel
 {
     /// <summary>
     /// Report listing one stock document's tax receipts. The header rows feed the detail report
-    /// band; the receipt lines are the main data member.
+    /// band; the receipt lines are the main data member. FManage prints it as the document's
+    /// difference report, with the difference in lbDiffer.
     /// </summary>
-    public class repBarimtLinesZarlaga : DevExpress.XtraReports.UI.XtraReport
+    public class repBarimtTorberel : DevExpress.XtraReports.UI.XtraReport
     {
         private IContainer components;
         private DetailBand Detail;
@@ -44,6 +45,7 @@ namespace Sto_Move_Torberel
         private XRTableCell XrTableCell25;
         private XRTableCell XrTableCell7;
         public XRTableCell lbDunTitle;
+        public XRLabel lbDiffer;
         private Sto_Move_Torberel.DataSet1 DataSet11;
         private DetailReportBand DetailReport;
         private DetailBand Detail1;
@@ -70,7 +72,7 @@ namespace Sto_Move_Torberel
         /// -1 is simply passed through as the id.
         /// </summary>
         public int torberel_id = -1;
-        public repBarimtLinesZarlaga()
+        public repBarimtTorberel()
         {
             this.InitializeComponent();
         }
@@ -78,7 +80,7 @@ namespace Sto_Move_Torberel
         /// Loads the header, registers hybrid receipts that have no bill yet, then loads the lines.
         /// The lines load only after the header step has finished with every row.
         /// </summary>
-        private void repBarimtLinesZarlaga_BeforePrint(object sender, PrintEventArgs e)
+        private void repBarimtTorberel_BeforePrint(object sender, PrintEventArgs e)
         {
             SqlDataAdapter da = new SqlDataAdapter(string.Empty, PluginInterface.FormPlugin.DBRes.conn);
             da.SelectCommand.CommandText = "select a.id, a.as_code, a.gareg_no, a.createdDate, a.status, a.total_price, a.total_vat, a.total_citytax, a.org_bill_id, a.org_code_date, " +
@@ -225,6 +227,7 @@ namespace Sto_Move_Torberel
             lbTotalDun = new DevExpress.XtraReports.UI.XRTableCell();
             XrTableCell83 = new DevExpress.XtraReports.UI.XRTableCell();
             DataSet11 = new DataSet1();
+            lbDiffer = new DevExpress.XtraReports.UI.XRLabel();
             DetailReport = new DevExpress.XtraReports.UI.DetailReportBand();
             Detail1 = new DevExpress.XtraReports.UI.DetailBand();
             GroupFooter2 = new DevExpress.XtraReports.UI.GroupFooterBand();
@@ -477,7 +480,11 @@ namespace Sto_Move_Torberel
             XrTableCell7.StylePriority.UseFont = false;
             XrTableCell7.Text = "Үлдэгдэл";
             XrTableCell7.Weight = 0.288063467784521;
-            ReportFooter.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { XrTable1 });
+            ReportFooter.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { XrTable1, lbDiffer });
+            lbDiffer.Font = new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            lbDiffer.LocationFloat = new DevExpress.Utils.PointFloat(0f, 18f);
+            lbDiffer.Name = "lbDiffer";
+            lbDiffer.SizeF = new System.Drawing.SizeF(300f, 18f);
             ReportFooter.HeightF = 36.91667f;
             ReportFooter.Name = "ReportFooter";
             XrTable1.BorderColor = System.Drawing.Color.WhiteSmoke;
@@ -550,7 +557,7 @@ namespace Sto_Move_Torberel
             XrSubreport1.CanShrink = true;
             XrSubreport1.LocationFloat = new DevExpress.Utils.PointFloat(0f, 0.2083143f);
             XrSubreport1.Name = "XrSubreport1";
-            XrSubreport1.ParameterBindings.AddRange(new DevExpress.XtraReports.UI.ParameterBinding[] { new DevExpress.XtraReports.UI.ParameterBinding("posBillNo", null, "zarlaga.bill_no"), new DevExpress.XtraReports.UI.ParameterBinding("posDate", null, "zarlaga.createddate"), new DevExpress.XtraReports.UI.ParameterBinding("posAmount", null, "zarlaga.total_price"), new DevExpress.XtraReports.UI.ParameterBinding("posLottery", null, "zarlaga.lottery") });
+            XrSubreport1.ParameterBindings.AddRange(new DevExpress.XtraReports.UI.ParameterBinding[] { new DevExpress.XtraReports.UI.ParameterBinding("ddtd_param", null, "zarlaga.bill_no"), new DevExpress.XtraReports.UI.ParameterBinding("qrdata_param", null, "zarlaga.qr_data"), new DevExpress.XtraReports.UI.ParameterBinding("lottery_param", null, "zarlaga.lottery") });
             XrSubreport1.ReportSource = new repPosApiSection();
             XrSubreport1.SizeF = new System.Drawing.SizeF(320f, 17.79168f);
             XrTable3.BorderColor = System.Drawing.Color.WhiteSmoke;
@@ -615,7 +622,7 @@ namespace Sto_Move_Torberel
             PageWidth = 827;
             PaperKind = System.Drawing.Printing.PaperKind.A4;
             Version = "11.2";
-            BeforePrint += new System.Drawing.Printing.PrintEventHandler(repBarimtLinesZarlaga_BeforePrint);
+            BeforePrint += new System.Drawing.Printing.PrintEventHandler(repBarimtTorberel_BeforePrint);
             ((System.ComponentModel.ISupportInitialize)(XrTable18)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(XrTable11)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(XrTable2)).EndInit();
