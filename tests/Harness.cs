@@ -23,6 +23,8 @@ namespace Sto_Move_Torberel.Tests
     public static class Harness
     {
         public static SqlConnection Conn;
+        /// <summary>Errors that a window left unhandled, which the host reports.</summary>
+        public static readonly List<string> Errors = new List<string>();
         static Process server;
         static int dialogDepth;
         static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
@@ -48,6 +50,7 @@ namespace Sto_Move_Torberel.Tests
             FormPlugin.DBRes.conn = Conn;
             FormPlugin.UserID = 1;
             FormPlugin.ExportFolder = Path.Combine(Path.GetTempPath(), "sto_exports");
+            Application.ThreadException += (s, e) => Errors.Add(e.Exception.Message);
             var ui = new Thread(() => { foreach (var a in queue.GetConsumingEnumerable()) a(); });
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;

@@ -307,6 +307,7 @@ namespace DevExpress.XtraEditors
         }
 
         public RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)Item;
+        public override string Text { get => EditValue is DateTime ? base.Text : string.Empty; set => base.Text = value; }
         public DateTime DateTime => EditValue is DateTime d ? d : DateTime.MinValue;
         DateTimePicker Picker => (DateTimePicker)Editor;
         string Format => string.IsNullOrEmpty(Properties.DisplayFormat.FormatString) ? "yyyy-MM-dd" : Properties.DisplayFormat.FormatString;

@@ -1,0 +1,129 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraReports.UI;
+using Xunit;
+using static Sto_Move_Torberel.Tests.Harness;
+
+namespace Sto_Move_Torberel.Tests
+{
+    public class FManageTests
+    {
+        const string HiddenWarehouseList = "Could not find stored procedure '9979011911997901387'.";
+
+        static int Document(string note)
+        {
+            // The partner list holds the partners whose is_sale is the document's id.
+            int id = Convert.ToInt32(Scalar("INSERT INTO FUJIFILM_Moves (created_user_id, flm_eid, flm_description, wh_id) VALUES (1, @p0, @p1, 1); SELECT CAST(SCOPE_IDENTITY() as int)",
+                new DateTime(2025, 2, 3, 9, 30, 0), note));
+            Exec("INSERT INTO TBL_PARTNERS (PRTNR_NAME, PRTNR_REGNO, RCRD_STUS, is_sale) VALUES (@p0, '7654321', 1, @p1); UPDATE FUJIFILM_Moves SET flm_from_p_id = SCOPE_IDENTITY() WHERE id = @p1", note + " partner", id);
+            return id;
+        }
+
+        // Opens the window as the host's ShowModule does, with { document id, user id }; the
+        // warehouse list's hidden SQL is reported while the window is built.
+        static FManage Open(int id)
+        {
+            FManage form = null;
+            Errors.Clear();
+            var texts = Dialogs(() => form = new FManage { Conn = Conn, paramList = new object[] { id, 1 } }, Close(DialogResult.OK));
+            Assert.StartsWith(HiddenWarehouseList, texts.Single());
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        [Fact]
+        public void ExistingDocumentShowsItsHeaderAndStopsAtTheHiddenMovesQuery()
+        {
+            Run(() =>
+            {
+                int id = Document("Existing doc");
+                var form = Open(id);
+                Assert.Equal("Агуулах дамжигч - зөрүү - засах", form.Text);
+                Assert.Equal(id.ToString(), Field<TextEdit>(form, "docNumberEdit").EditValue);
+                Assert.Equal(new DateTime(2025, 2, 3, 9, 30, 0), Field<DateEdit>(form, "deDate").EditValue);
+                Assert.Equal("Existing doc", Field<MemoEdit>(form, "memoNotes").Text);
+                Assert.Equal("Existing doc partner", form.lueFromPartner.Text);
+                Assert.StartsWith("Could not find stored procedure '997901626'.", Errors.Single());
+                form.DialogResult = DialogResult.OK;
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void NewDocumentGetsTitleAndDateAndStopsAtTheHiddenWarehouseList()
+        {
+            Run(() =>
+            {
+                int before = Convert.ToInt32(Scalar("SELECT COUNT(*) FROM FUJIFILM_Moves"));
+                var form = Open(-1);
+                Assert.Equal("Агуулах дамжигч - зөрүү - нэмэх", form.Text);
+                Assert.True((DateTime.Now - (DateTime)Field<DateEdit>(form, "deDate").EditValue).TotalMinutes < 1);
+                Assert.Contains("warehouse_id", Errors.Single());
+                Assert.Equal(before, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM FUJIFILM_Moves")));
+                form.DialogResult = DialogResult.OK;
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void SaveDocumentShowsAllItsChecksInOneMessage()
+        {
+            Run(() =>
+            {
+                var form = Open(Document("Save checks"));
+                Field<DateEdit>(form, "deDate").EditValue = DateTime.Now.AddDays(2);
+                var texts = Dialogs(() => Field<SimpleButton>(form, "btnSearch").PerformClick(), Close(DialogResult.OK));
+                Assert.Equal("\nАгуулахын баримт хоосон байна.\nОгноо одоогоос хэтэрсэн байна.", texts.Single());
+                Field<DateEdit>(form, "deDate").EditValue = null;
+                texts = Dialogs(() => Field<SimpleButton>(form, "btnSearch").PerformClick(), Close(DialogResult.OK));
+                Assert.Equal("\nОгноо хоосон байна.\nАгуулахын баримт хоосон байна.", texts.Single());
+                Assert.Equal(DialogResult.None, form.DialogResult);
+                form.DialogResult = DialogResult.OK;
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void CancelRemovesTheHeaderAndItsOutgoingMoves()
+        {
+            Run(() =>
+            {
+                int id = Document("Cancelled");
+                Exec("INSERT INTO MovesZarlaga (i_id, full_id) VALUES (@p0, 'NH-CANCEL')", id);
+                var form = Open(id);
+                // "Хаах(Esc)" answers Cancel, which ends the host's modal window.
+                Field<SimpleButton>(form, "btnRefresh").PerformClick();
+                Assert.Equal(DialogResult.Cancel, form.DialogResult);
+                form.Close();
+                Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM FUJIFILM_Moves WHERE id = @p0", id)));
+                Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM MovesZarlaga WHERE i_id = @p0", id)));
+            });
+        }
+
+        [Fact]
+        public void DifferenceReportPrintsTheDocumentsReceiptsAndTheDifference()
+        {
+            Run(() =>
+            {
+                int id = Document("Receipts");
+                Exec("INSERT INTO torberel_tailan (id, as_code, su, createdDate) VALUES (@p0, 'AS-1', 'U1', @p1)", id, DateTime.Today);
+                Exec("INSERT INTO BsView (CATEGORY, ParamValue, value) VALUES ('BOTAX_BALANCE_UNIT', 'U1', 'Unit one')");
+                Exec("INSERT INTO torberel_tailan_add1 (hid, invoiceNo, customerName, amount, balance) VALUES (@p0, 'INV-77', 'Customer 77', 120, 20)", id);
+                var form = Open(id);
+                string[] lines = null;
+                Dialogs(() => Field<SimpleButton>(form, "btnPrintPreview").PerformClick(), f =>
+                {
+                    lines = ((ReportPreviewForm)f).LinesBox.Lines;
+                    f.Close();
+                });
+                Assert.Contains(lines, l => l.Contains("INV-77") && l.Contains("Customer 77") && l.Contains("120.00"));
+                Assert.Contains("Зөрүү: 0", lines);
+                form.DialogResult = DialogResult.OK;
+                form.Close();
+            });
+        }
+    }
+}
