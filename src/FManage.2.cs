@@ -548,7 +548,7 @@ namespace Sto_Move_Torberel
         /// </summary>
         private void OnPartnerButtonPressed(object sender, ButtonPressedEventArgs e)
         {
-            if (e.Button.Kind == ButtonPredefines.Close)
+            if (e.Button.Kind == ButtonPredefines.Ellipsis)
             {
                 int p_id = -1;
 
@@ -591,8 +591,8 @@ namespace Sto_Move_Torberel
                 }
             }
 
-            // The Right button clears the partner selection.
-            if (e.Button.Kind == ButtonPredefines.Right)
+            // The Delete button clears the partner selection.
+            if (e.Button.Kind == ButtonPredefines.Delete)
             {
                 lueFromPartner.EditValue = null;
             }

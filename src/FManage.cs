@@ -296,6 +296,7 @@ namespace Sto_Move_Torberel
             // When the warehouse picker raises its topmost event, the form drops TopMost so the
             // picker's window is not hidden behind it.
             WarehouseEdit._topmost += new PluginInterface._btnEdit.topmost(ResetTopMost);
+            WarehouseEdit.EditValueChanged += new EventHandler(LoadFlags);
 
             // The same style and key handlers are attached to every grid view. The colouring and
             // copy rules therefore apply identically to moves, lines and all-lines grids.

@@ -69,6 +69,23 @@ namespace Sto_Move_Torberel.Tests
         }
 
         [Fact]
+        public void PartnerButtonsOpenThePartnersModuleAndClearThePartner()
+        {
+            Run(() =>
+            {
+                var form = Open(Document("Partner buttons"));
+                var buttons = form.lueFromPartner.Controls.OfType<Button>().ToList();
+                var texts = Dialogs(() => buttons.First(b => b.Text == "...").PerformClick(), Close(DialogResult.OK));
+                Assert.Equal("Төлөөлөгчийн мэдээллийг олж авахад алдаа гарлаа.", texts.Single());
+                Assert.Equal("Partner buttons partner", form.lueFromPartner.Text);
+                buttons.First(b => b.Text == "-").PerformClick();
+                Assert.Null(form.lueFromPartner.EditValue);
+                form.DialogResult = DialogResult.OK;
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void SaveDocumentShowsAllItsChecksInOneMessage()
         {
             Run(() =>
