@@ -335,6 +335,7 @@ namespace Sto_Move_Torberel
             if (RecordId == -1)
             {
                 this.Text = "Агуулах дамжигч - зөрүү - нэмэх";
+                isNewDocument = true;
                
                 deDate.EditValue = DateTime.Now;
 
@@ -429,10 +430,10 @@ namespace Sto_Move_Torberel
         /// </summary>
         private void OnFormClosed(object sender, FormClosedEventArgs e)
         {
-            // Cancel covers both an abandoned new document and a failed header insert in
-            // InitializeForm, so the header row and its MovesZarlaga rows for RecordId are removed
-            // here.
-            if (this.DialogResult == DialogResult.Cancel)
+            // Cancel on a window opened as a new document covers both an abandoned new document and
+            // a failed header insert in InitializeForm, so the header row it inserted and its
+            // MovesZarlaga rows for RecordId are removed here. An existing document is kept.
+            if (this.DialogResult == DialogResult.Cancel && isNewDocument)
             {
                 SqlCommand cmd = new SqlCommand("DELETE FUJIFILM_moves WHERE id = @flw_i_id; DELETE MovesZarlaga where i_id = @flw_i_id", this.Conn);
                 cmd.Parameters.Add("@flw_i_id", SqlDbType.Int).Value = this.RecordId;

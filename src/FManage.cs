@@ -252,6 +252,7 @@ namespace Sto_Move_Torberel
         private string currentFullId = string.Empty;
         private bool hasVatFlag = true;
         private bool isLockedFlag = true;
+        private bool isNewDocument;
 
         public FManage()
         {

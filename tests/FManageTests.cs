@@ -28,7 +28,7 @@ namespace Sto_Move_Torberel.Tests
             FManage form = null;
             Errors.Clear();
             var texts = Dialogs(() => form = new FManage { Conn = Conn, paramList = new object[] { id, 1 } }, Close(DialogResult.OK));
-            Assert.StartsWith(HiddenWarehouseList, texts.Single());
+            Assert.Equal(HiddenWarehouseList, texts.Single());
             form.Show();
             Application.DoEvents();
             return form;
@@ -46,7 +46,7 @@ namespace Sto_Move_Torberel.Tests
                 Assert.Equal(new DateTime(2025, 2, 3, 9, 30, 0), Field<DateEdit>(form, "deDate").EditValue);
                 Assert.Equal("Existing doc", Field<MemoEdit>(form, "memoNotes").Text);
                 Assert.Equal("Existing doc partner", form.lueFromPartner.Text);
-                Assert.StartsWith("Could not find stored procedure '997901626'.", Errors.Single());
+                Assert.Equal("Could not find stored procedure '997901626'.", Errors.Single());
                 form.DialogResult = DialogResult.OK;
                 form.Close();
             });
@@ -104,7 +104,7 @@ namespace Sto_Move_Torberel.Tests
         }
 
         [Fact]
-        public void CancelRemovesTheHeaderAndItsOutgoingMoves()
+        public void CancelOnAnExistingDocumentKeepsItAndItsOutgoingMoves()
         {
             Run(() =>
             {
@@ -115,8 +115,8 @@ namespace Sto_Move_Torberel.Tests
                 Field<SimpleButton>(form, "btnRefresh").PerformClick();
                 Assert.Equal(DialogResult.Cancel, form.DialogResult);
                 form.Close();
-                Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM FUJIFILM_Moves WHERE id = @p0", id)));
-                Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM MovesZarlaga WHERE i_id = @p0", id)));
+                Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM FUJIFILM_Moves WHERE id = @p0", id)));
+                Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM MovesZarlaga WHERE i_id = @p0", id)));
             });
         }
 
