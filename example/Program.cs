@@ -13,7 +13,7 @@ static class Program
     {
         Application.EnableVisualStyles();
         // Like the host, an error that a window does not handle is shown and the window stays.
-        Application.ThreadException += (s, e) => FormPlugin.SetOrShowErrMsg(e.Exception.Message);
+        Application.ThreadException += (s, e) => FormPlugin.SetOrShowErrMsg(FormPlugin.ErrorText(e.Exception));
         string port = Environment.GetEnvironmentVariable("STO_SQL_PORT") ?? "14330";
         var conn = new SqlConnection(ConfigurationManager.AppSettings["ConnectionString"].Replace("{port}", port));
         conn.Open();

@@ -50,7 +50,7 @@ namespace Sto_Move_Torberel.Tests
             FormPlugin.DBRes.conn = Conn;
             FormPlugin.UserID = 1;
             FormPlugin.ExportFolder = Path.Combine(Path.GetTempPath(), "sto_exports");
-            Application.ThreadException += (s, e) => Errors.Add(e.Exception.Message);
+            Application.ThreadException += (s, e) => Errors.Add(FormPlugin.ErrorText(e.Exception));
             var ui = new Thread(() => { foreach (var a in queue.GetConsumingEnumerable()) a(); });
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;

@@ -171,17 +171,24 @@ namespace Sto_Move_Torberel.Tests
             });
         }
 
-        // Fills the balance dialog as a user does: the item comes from the item module (another
-        // plug-in's, so it is set here as that module would), then the amount and Save.
-        static Action<Form> FillBalance(int item, decimal amount)
+        // Fills the balance dialog as a user does: the item is chosen in the item module that the
+        // ellipsis opens (when one is named), then the amount and Save.
+        static Action<Form> FillBalance(string item, decimal amount)
         {
             return f =>
             {
-                if (item > 0) Field<LookUpEdit>(f, "lue_Npos").EditValue = item;
+                if (item != null) Dialogs(() => Ellipsis(f).PerformClick(), m =>
+                {
+                    var items = Field<GridView>(m, "gvItems");
+                    items.FocusedRowHandle = Enumerable.Range(0, items.RowCount).First(i => (string)items.GetDataRow(i)["NAME_NO"] == item);
+                    Field<SimpleButton>(m, "btnOk").PerformClick();
+                });
                 Field<CalcEdit>(f, "te_Card_Codee").EditValue = amount;
                 Field<SimpleButton>(f, "btnSave").PerformClick();
             };
         }
+
+        static Button Ellipsis(Form f) => Field<LookUpEdit>(f, "lue_Npos").Controls.OfType<Button>().First(b => b.Text == "...");
 
         [Fact]
         public void AddBalanceRowShowsInIssuedListWithFocus()
@@ -190,8 +197,8 @@ namespace Sto_Move_Torberel.Tests
             {
                 var form = Open();
                 Tab(form, "issuedPage");
-                int item = Item("Added-Item");
-                Dialogs(() => Field<SimpleButton>(form, "issuedSaveButton").PerformClick(), FillBalance(item, 33m));
+                Item("Added-Item");
+                Dialogs(() => Field<SimpleButton>(form, "issuedSaveButton").PerformClick(), FillBalance("Added-Item", 33m));
                 var view = Field<GridView>(form, "gridView");
                 Assert.Equal("Added-Item", view.GetFocusedDataRow()["TabNo"]);
                 Assert.Equal(33m, Convert.ToDecimal(view.GetFocusedDataRow()["Amount"]));
@@ -209,7 +216,7 @@ namespace Sto_Move_Torberel.Tests
                 Tab(form, "issuedPage");
                 int before = Rows(form, "gridView").Length;
                 Focus(form, "gridView", "i_ID", id);
-                var texts = Dialogs(() => Field<SimpleButton>(form, "issuedRefreshButton").PerformClick(), FillBalance(0, 44m));
+                var texts = Dialogs(() => Field<SimpleButton>(form, "issuedRefreshButton").PerformClick(), FillBalance(null, 44m));
                 Assert.Equal("Эхний үлдэгдэл засах", texts.Single());
                 Assert.Equal(before, Rows(form, "gridView").Length);
                 Assert.Equal(44m, Convert.ToDecimal(Rows(form, "gridView").Single(r => Convert.ToInt32(r["i_ID"]) == id)["Amount"]));
@@ -282,7 +289,7 @@ namespace Sto_Move_Torberel.Tests
         }
 
         [Fact]
-        public void BalanceDialogChecksItemAndAmountAndReportsTheMissingItemModule()
+        public void BalanceDialogChecksItemAndAmountAndKeepsNoItemWhenTheItemModuleIsClosed()
         {
             Run(() =>
             {
@@ -292,9 +299,9 @@ namespace Sto_Move_Torberel.Tests
                 {
                     var inner = Dialogs(() => Field<SimpleButton>(f, "btnSave").PerformClick(), Close(DialogResult.OK));
                     Assert.Equal("Нэр заавал бөглөнө үү!\nУрттуг талбар заавал бөглөнө үү!\n", inner.Single());
-                    var lue = Field<LookUpEdit>(f, "lue_Npos");
-                    inner = Dialogs(() => lue.Controls.OfType<Button>().First(b => b.Text == "...").PerformClick(), Close(DialogResult.OK));
-                    Assert.Equal("Нэрсийн сонгох модулд алдаа гарлаа дахин сонгоно уу!", inner.Single());
+                    inner = Dialogs(() => Ellipsis(f).PerformClick(), Close(DialogResult.Cancel));
+                    Assert.Equal("Choose an item", inner.Single());
+                    Assert.Null(Field<LookUpEdit>(f, "lue_Npos").EditValue);
                     f.DialogResult = DialogResult.Cancel;
                 });
                 Assert.Equal("Эхний үлдэгдэл нэмэх", texts.Single());

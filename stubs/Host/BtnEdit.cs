@@ -49,7 +49,7 @@ namespace PluginInterface
                     try { FormPlugin.DBRes.Fill(ds, sql, ListTable); }
                     catch (System.Data.SqlClient.SqlException ex)
                     {
-                        FormPlugin.SetOrShowErrMsg(ex.Message);
+                        FormPlugin.SetOrShowErrMsg(FormPlugin.ErrorText(ex));
                         if (!ds.Tables.Contains(ListTable)) ds.Tables.Add(new DataTable(ListTable));
                     }
                     Bind(ds.Tables[ListTable]);

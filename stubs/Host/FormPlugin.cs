@@ -149,9 +149,18 @@ namespace PluginInterface
             MessageBox.Show(msg);
         }
 
+        // An error's text as the host shows it. SQL Server sends one message per error, but Mono's
+        // SqlException.Message puts a copy of those messages in front of them, so for a
+        // SqlException the errors' own messages are shown, one a line.
+        public static string ErrorText(Exception ex)
+        {
+            return ex is SqlException sql ? string.Join("\n", sql.Errors.Cast<SqlError>().Select(x => x.Message)) : ex.Message;
+        }
+
         // Opens a module by name. This plug-in's own modules are its FormPlugin classes of that
-        // name; modules of other plug-ins (Sal_Partners, FFindWarehouse, ...) are not loaded here,
-        // so they hand back a window that was never shown, with resultList null.
+        // name, and FManageNariinSoronzon has a stand-in in this library; the other plug-ins'
+        // modules (Sal_Partners, FFindWarehouse, ...) are not loaded here, so they hand back a
+        // window that was never shown, with resultList null.
         public static FormPlugin ShowModule(string name, object[] args)
         {
             Type type = FindModule(name);
@@ -193,7 +202,7 @@ namespace PluginInterface
             Assembly own = typeof(FormPlugin).Assembly;
             foreach (Assembly asm in AppDomain.CurrentDomain.GetAssemblies())
             {
-                if (asm == own || asm.IsDynamic || !asm.GetReferencedAssemblies().Any(r => r.Name == own.GetName().Name)) continue;
+                if (asm.IsDynamic || (asm != own && !asm.GetReferencedAssemblies().Any(r => r.Name == own.GetName().Name))) continue;
                 Type[] types;
                 try { types = asm.GetTypes(); }
                 catch (ReflectionTypeLoadException ex) { types = ex.Types.Where(x => x != null).ToArray(); }
