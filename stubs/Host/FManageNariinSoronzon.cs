@@ -4,11 +4,9 @@
 // (the list itself is not changed here). Closed without a choice it hands back { -1, false }.
 using System;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using PluginForms;
 
@@ -25,18 +23,10 @@ namespace PluginInterface
         {
             Ui.Dialog(this, "Choose an item", 460, 300);
             resultList = new object[] { -1, false };
-            gridItems = new GridControl { Name = "gridItems", Location = new Point(10, 10), Size = new Size(440, 240) };
             gvItems = new GridView();
-            gridItems.MainView = gvItems;
-            gvItems.GridControl = gridItems;
-            gvItems.OptionsBehavior.Editable = false;
-            gvItems.Columns.Add(new GridColumn { FieldName = "NAME_NO", Caption = "Name", Visible = true, VisibleIndex = 0 });
-            Controls.Add(gridItems);
-            gridItems.MouseDoubleClick += (s, e) => { if (_static._MouseCheck(e, gvItems)) OkClick(s, e); };
+            gridItems = Ui.ListGrid(this, "gridItems", gvItems, OkClick, Ui.Column("NAME_NO", "Name", 0));
             btnOk = Ui.Button(this, "btnOk", "OK", 220, 262, OkClick);
-            btnCancel = Ui.Button(this, "btnCancel", "Cancel", 340, 262, null);
-            btnCancel.DialogResult = DialogResult.Cancel;
-            CancelButton = btnCancel;
+            btnCancel = Ui.Cancel(this, 340, 262);
             Load += OnLoad;
         }
 

@@ -42,6 +42,34 @@ namespace PluginForms
             return b;
         }
 
+        // The dialog's Cancel button: it answers Cancel, also on Esc.
+        public static SimpleButton Cancel(Form f, int x, int y)
+        {
+            var b = Button(f, "btnCancel", "Cancel", x, y, null);
+            b.DialogResult = DialogResult.Cancel;
+            f.CancelButton = b;
+            return b;
+        }
+
+        // A read-only list over the top of a chooser dialog; a double-click on a row does what OK
+        // does.
+        public static GridControl ListGrid(Form f, string name, GridView view, EventHandler ok, params GridColumn[] columns)
+        {
+            var grid = new GridControl { Name = name, Location = new Point(10, 10), Size = new Size(440, 240) };
+            grid.MainView = view;
+            view.GridControl = grid;
+            view.OptionsBehavior.Editable = false;
+            view.Columns.AddRange(columns);
+            f.Controls.Add(grid);
+            grid.MouseDoubleClick += (s, e) => { if (_static._MouseCheck(e, view)) ok(s, e); };
+            return grid;
+        }
+
+        public static GridColumn Column(string field, string caption, int index)
+        {
+            return new GridColumn { FieldName = field, Caption = caption, Visible = true, VisibleIndex = index };
+        }
+
         public static void Dialog(Form f, string title, int w, int h)
         {
             f.Text = title;
@@ -97,9 +125,7 @@ namespace PluginForms
             Ui.Label(this, "TIN:", 12, 86);
             tbMerchantTin = Ui.Put(this, new TextEdit(), "tbMerchantTin", 130, 84, 270);
             btnOk = Ui.Button(this, "btnOk", "OK", 170, 116, OkClick);
-            btnCancel = Ui.Button(this, "btnCancel", "Cancel", 290, 116, null);
-            btnCancel.DialogResult = DialogResult.Cancel;
-            CancelButton = btnCancel;
+            btnCancel = Ui.Cancel(this, 290, 116);
             Load += (s, e) => lblRegno.Text = regno;
         }
 
@@ -130,9 +156,7 @@ namespace PluginForms
             btnAddBarcode = Ui.Button(this, "btnAddBarcode", "Add to a product", 12, 48, (s, e) => Answer(1));
             btnAddBarcode.Width = 130;
             btnCreateProduct = Ui.Button(this, "btnCreateProduct", "New product", 150, 48, (s, e) => Answer(2));
-            btnCancel = Ui.Button(this, "btnCancel", "Cancel", 270, 48, null);
-            btnCancel.DialogResult = DialogResult.Cancel;
-            CancelButton = btnCancel;
+            btnCancel = Ui.Cancel(this, 270, 48);
         }
 
         void Answer(int answer)
@@ -168,9 +192,7 @@ namespace PluginForms
             lueProductCode.EditValueChanged += (s, e) => Sync(lueProductCode, lueProductName);
             lueProductName.EditValueChanged += (s, e) => Sync(lueProductName, lueProductCode);
             btnOk = Ui.Button(this, "btnOk", "OK", 170, 98, OkClick);
-            btnCancel = Ui.Button(this, "btnCancel", "Cancel", 290, 98, null);
-            btnCancel.DialogResult = DialogResult.Cancel;
-            CancelButton = btnCancel;
+            btnCancel = Ui.Cancel(this, 290, 98);
             Load += (s, e) => { btnOk.Enabled = isEditable; isLoading = false; };
         }
 
@@ -232,9 +254,7 @@ namespace PluginForms
             Ui.Label(this, "Price:", 12, 96);
             tbPrice = Ui.Put(this, new CalcEdit(), "tbPrice", 130, 94, 270);
             btnOk = Ui.Button(this, "btnOk", "OK", 170, 126, OkClick);
-            btnCancel = Ui.Button(this, "btnCancel", "Cancel", 290, 126, null);
-            btnCancel.DialogResult = DialogResult.Cancel;
-            CancelButton = btnCancel;
+            btnCancel = Ui.Cancel(this, 290, 126);
             Load += OnLoad;
         }
 
@@ -290,24 +310,12 @@ namespace PluginForms
         public FChooseSeriesNo()
         {
             Ui.Dialog(this, "Choose a lot", 460, 300);
-            gridSeries = new GridControl { Name = "gridSeries", Location = new Point(10, 10), Size = new Size(440, 240) };
             gvSeries = new GridView();
-            gridSeries.MainView = gvSeries;
-            gvSeries.GridControl = gridSeries;
-            gvSeries.OptionsBehavior.Editable = false;
-            gvSeries.Columns.AddRange(new[] { Column("SeriesNO", "Lot no.", 0), Column("DateOut", "Expiry date", 1), Column("qty", "Quantity", 2) });
-            Controls.Add(gridSeries);
-            gridSeries.MouseDoubleClick += (s, e) => { if (_static._MouseCheck(e, gvSeries)) OkClick(s, e); };
+            gridSeries = Ui.ListGrid(this, "gridSeries", gvSeries, OkClick,
+                Ui.Column("SeriesNO", "Lot no.", 0), Ui.Column("DateOut", "Expiry date", 1), Ui.Column("qty", "Quantity", 2));
             btnOk = Ui.Button(this, "btnOk", "OK", 220, 262, OkClick);
-            btnCancel = Ui.Button(this, "btnCancel", "Cancel", 340, 262, null);
-            btnCancel.DialogResult = DialogResult.Cancel;
-            CancelButton = btnCancel;
+            btnCancel = Ui.Cancel(this, 340, 262);
             Load += OnLoad;
-        }
-
-        static GridColumn Column(string field, string caption, int index)
-        {
-            return new GridColumn { FieldName = field, Caption = caption, Visible = true, VisibleIndex = index };
         }
 
         void OnLoad(object sender, EventArgs e)
@@ -360,9 +368,7 @@ namespace PluginForms
             tbWeightGross.EditValueChanged += (s, e) => Recalc();
             tbWeightTare.EditValueChanged += (s, e) => Recalc();
             btnOk = Ui.Button(this, "btnOk", "OK", 50, 98, OkClick);
-            btnCancel = Ui.Button(this, "btnCancel", "Cancel", 170, 98, null);
-            btnCancel.DialogResult = DialogResult.Cancel;
-            CancelButton = btnCancel;
+            btnCancel = Ui.Cancel(this, 170, 98);
         }
 
         void Recalc() => tbWeightPure.Value = tbWeightGross.Value - tbWeightTare.Value;
