@@ -328,8 +328,7 @@ namespace Sto_Move_Torberel
             lookupPartner.EditValue = "без НӨАТ";
             #endregion
 
-            DBRes.AddParam(new SqlParameter("@flw_i_id", SqlDbType.Int)).Value = this.RecordId;
-            DBRes.Fill(Data, "SELECT id, PRTNR_NAME, PRTNR_REGNO, INET_ADDR FROM TBL_PARTNERS WHERE RCRD_STUS != 2 and (is_sale=@flw_i_id) ORDER BY PRTNR_NAME", "Partners");
+            DBRes.Fill(Data, "SELECT id, PRTNR_NAME, PRTNR_REGNO, INET_ADDR FROM TBL_PARTNERS WHERE RCRD_STUS != 2 and (is_sale=1) ORDER BY PRTNR_NAME", "Partners");
             lueFromPartner.Properties.DataSource = Data.Tables["Partners"];
 
             if (RecordId == -1)
@@ -486,9 +485,9 @@ namespace Sto_Move_Torberel
                 AllMessage += ("\n" + "Агуулахын баримт хоосон байна.");
             }
 
-            // Only whole days count: a date later today gives Days equal to 0 and passes, while a
-            // date one full day ahead or more is rejected.
-            if ((deDate.DateTime - DateTime.Now).Days > 0)                //огноо нь одоогоос хэтэрсэн эсэх шалгах;
+            // Only the calendar day counts: a date later today passes, while any date from
+            // tomorrow on is rejected.
+            if (deDate.DateTime.Date > DateTime.Now.Date)                //огноо нь одоогоос хэтэрсэн эсэх шалгах;
             {
                 AllMessage += ("\n" + "Огноо одоогоос хэтэрсэн байна.");
             }
@@ -576,9 +575,8 @@ namespace Sto_Move_Torberel
                     if (!NULL.Contains(resultobj[1])
                         && Convert.ToBoolean(resultobj[1]))
                     {
-                        DBRes.AddParam(new SqlParameter("@flw_i_id", SqlDbType.Int)).Value = this.RecordId;
                         DBRes.Fill(this.Data
-                                 , "SELECT id, PRTNR_NAME, PRTNR_REGNO, INET_ADDR FROM TBL_PARTNERS WHERE RCRD_STUS != 2 and (is_sale=@flw_i_id) ORDER BY PRTNR_NAME"
+                                 , "SELECT id, PRTNR_NAME, PRTNR_REGNO, INET_ADDR FROM TBL_PARTNERS WHERE RCRD_STUS != 2 and (is_sale=1) ORDER BY PRTNR_NAME"
                                  , "Partners");
                         lueFromPartner.Properties.DataSource = this.Data.Tables["Partners"];
                     }

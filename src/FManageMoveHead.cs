@@ -131,9 +131,9 @@ namespace Sto_Move_Torberel
         {
             i_torberel_id = this.parent_form.RecordId;
             i_to_wh_id = this.parent_form.WarehouseEdit._choosed_id;
-            // A null partner value converts to 0 here, not -1.
+            // A null partner value converts to 0 here, not -1, and gives an empty regno.
             i_from_customer_id = Convert.ToInt32(this.parent_form.lueFromPartner.EditValue);
-            String regno = this.parent_form.lueFromPartner.GetColumnValue("PRTNR_REGNO").ToString();
+            String regno = Convert.ToString(this.parent_form.lueFromPartner.GetColumnValue("PRTNR_REGNO"));
             // A partner regno shorter than 7 characters is ignored. The automatic regno lookup in
             // lueVAT_type_EditValueChanged then never fires.
             if (regno.Length >= 7)
@@ -381,10 +381,12 @@ namespace Sto_Move_Torberel
             {
                 SqlTransaction transaction = Conn.BeginTransaction();
                 if (!INSERT(transaction)) { return; }
-                if (!UPDATE(transaction)) { return; }
+                // The rollback also undoes a new document's insert, so its full_id is cleared as
+                // INSERT does on its own failure.
+                if (!UPDATE(transaction)) { if (newly) { full_id = String.Empty; } return; }
                 if (FormPlugin.DefaultSettings.is_OF_DB)
                 {
-                    if (!INSERTEBarimt(transaction)) { return; }
+                    if (!INSERTEBarimt(transaction)) { if (newly) { full_id = String.Empty; } return; }
 
                 }
                 transaction.Commit();
@@ -434,10 +436,8 @@ namespace Sto_Move_Torberel
             if (!NULL.Contains(deDate.EditValue))
             {
 
-                // TimeSpan.Days truncates, so only a date at least 24 hours ahead is rejected.
-                // With now at 10:00, tomorrow 09:00 is 23 hours ahead and passes, while tomorrow
-                // 10:30 fails.
-                if ((deDate.DateTime - DateTime.Now).Days > 0)
+                // Only the calendar day counts: later today passes, tomorrow at any hour fails.
+                if (deDate.DateTime.Date > DateTime.Now.Date)
                 {
                     err += "Ирээдүйн огноо оруулах боломжгүй байна.";
                 }
@@ -618,7 +618,7 @@ namespace Sto_Move_Torberel
         {
             SqlCommand cmdUPDATE = new SqlCommand(String.Empty, Conn);
             cmdUPDATE.Transaction = transaction;
-            cmdUPDATE.CommandText = "UPDATE Sales SET date_year = DATEPART(YEAR, date), date_month = DATEPART(MONTH, date), date = (SELECT date FROM NormDaliulgaHead WHERE full_id = Sales.normDaliulgaHead_full_id), "
+            cmdUPDATE.CommandText = "UPDATE Sales SET date_year = DATEPART(YEAR, (SELECT date FROM NormDaliulgaHead WHERE full_id = Sales.normDaliulgaHead_full_id)), date_month = DATEPART(MONTH, (SELECT date FROM NormDaliulgaHead WHERE full_id = Sales.normDaliulgaHead_full_id)), date = (SELECT date FROM NormDaliulgaHead WHERE full_id = Sales.normDaliulgaHead_full_id), "
                 + " last_modified_by = @created_by WHERE normDaliulgaHead_full_id = @full_id";
             cmdUPDATE.Parameters.Add("@full_id", SqlDbType.NVarChar, 50).Value = full_id;
             cmdUPDATE.Parameters.Add("@created_by", SqlDbType.Int).Value = FormPlugin.UserID;
@@ -645,7 +645,7 @@ namespace Sto_Move_Torberel
         /// </summary>
         private Boolean UPDATE_AS_REVERT(SqlTransaction transaction)
         {
-            SqlCommand cmdUpdate = new SqlCommand("UPDATE Sales SET date_year = DATEPART(YEAR, date), date_month = DATEPART(MONTH, date), date = (SELECT date FROM NormDaliulgaHead WHERE full_id = Sales.normDaliulgaHead_full_id), "
+            SqlCommand cmdUpdate = new SqlCommand("UPDATE Sales SET date_year = DATEPART(YEAR, (SELECT date FROM NormDaliulgaHead WHERE full_id = Sales.normDaliulgaHead_full_id)), date_month = DATEPART(MONTH, (SELECT date FROM NormDaliulgaHead WHERE full_id = Sales.normDaliulgaHead_full_id)), date = (SELECT date FROM NormDaliulgaHead WHERE full_id = Sales.normDaliulgaHead_full_id), "
                 + " last_modified_by = @created_by WHERE normDaliulgaHead_full_id = @full_id", Conn);
             cmdUpdate.Transaction = transaction;
             cmdUpdate.Parameters.Add("@full_id", SqlDbType.NVarChar, 50).Value = full_id;

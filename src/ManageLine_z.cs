@@ -268,8 +268,8 @@ namespace Sto_Move_Torberel
 
             // Both sides are rounded to 2 decimals before comparing. Example: 4.996 on hand
             // against 5 requested compares 5.00 with 5.00 and passes. The check applies only when
-            // the warehouse has is_can_respons_location set.
-            if ((Convert.ToBoolean(parent_form.WarehouseEdit._GetColumnValue("is_can_respons_location")) && Math.Round(tbResLocation.Value,2) < Math.Round(tbQty.Value,2)))
+            // the warehouse has is_can_respons_location set; a null flag counts as not set.
+            if ((!NULL.Contains(parent_form.WarehouseEdit._GetColumnValue("is_can_respons_location")) && Convert.ToBoolean(parent_form.WarehouseEdit._GetColumnValue("is_can_respons_location")) && Math.Round(tbResLocation.Value,2) < Math.Round(tbQty.Value,2)))
             {
                 sErr += " - Байршилд бараа дутагдаж байна";
             }
@@ -356,7 +356,9 @@ namespace Sto_Move_Torberel
                     }
                     catch (SqlException E)
                     {
+                        // The rollback also undoes the insert, so the dialog stays in add mode.
                         transaction.Rollback();
+                        recordId = -1;
                         cmd.Parameters.Clear();
                         cmd.Dispose();
                         SetOrShowErrMsg("Хадгалах үед алдаа гарлаа" + E.Message);
@@ -729,7 +731,7 @@ namespace Sto_Move_Torberel
             if (recordId == -1)
             {
                 decimal usedQty = 0;
-                foreach (DataRow row in parent_form.Data.Tables[parent_form.tLinesZarlaga].Select(ResourceStrings.bu(-997873772) + lueBarCode._GetColumnValue("BarCode").ToString() + "'"))
+                foreach (DataRow row in parent_form.Data.Tables[parent_form.tLinesZarlaga].Select(ResourceStrings.bu(-997873772) + lueBarCode._GetColumnValue("BarCode").ToString().Replace("'", "''") + "'"))
                 {
                     if (Convert.ToInt32(row["i_ID"]) != recordId)
                     {
@@ -757,9 +759,9 @@ namespace Sto_Move_Torberel
                 if (!NULL.Contains(lueBarCode._GetColumnValue("Measure_id"))) lueMeasures._choosed_id = Convert.ToInt32(lueBarCode._GetColumnValue("Measure_id"));
 
                 tbProductPrice.EditValue = lueBarCode._GetColumnValue("tprice");
-                if (!NULL.Contains(lueBarCode._GetColumnValue("BarCode")))
+                if (!NULL.Contains(lueBarCode._GetColumnValue("Measure_id")))
                 {
-                    lueUnit._choosed_id = Convert.ToInt32(lueBarCode._GetColumnValue("BarCode"));
+                    lueUnit._choosed_id = Convert.ToInt32(lueBarCode._GetColumnValue("Measure_id"));
                 }
                 tbProductQty.EditValue = lueBarCode._GetColumnValue(ResourceStrings.bu(-997893184));
              

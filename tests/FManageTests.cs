@@ -14,10 +14,10 @@ namespace Sto_Move_Torberel.Tests
 
         static int Document(string note)
         {
-            // The partner list holds the partners whose is_sale is the document's id.
+            // The partner list holds the sale partners (is_sale = 1).
             int id = Convert.ToInt32(Scalar("INSERT INTO FUJIFILM_Moves (created_user_id, flm_eid, flm_description, wh_id) VALUES (1, @p0, @p1, 1); SELECT CAST(SCOPE_IDENTITY() as int)",
                 new DateTime(2025, 2, 3, 9, 30, 0), note));
-            Exec("INSERT INTO TBL_PARTNERS (PRTNR_NAME, PRTNR_REGNO, RCRD_STUS, is_sale) VALUES (@p0, '7654321', 1, @p1); UPDATE FUJIFILM_Moves SET flm_from_p_id = SCOPE_IDENTITY() WHERE id = @p1", note + " partner", id);
+            Exec("INSERT INTO TBL_PARTNERS (PRTNR_NAME, PRTNR_REGNO, RCRD_STUS, is_sale) VALUES (@p0, '7654321', 1, 1); UPDATE FUJIFILM_Moves SET flm_from_p_id = SCOPE_IDENTITY() WHERE id = @p1", note + " partner", id);
             return id;
         }
 
@@ -57,9 +57,11 @@ namespace Sto_Move_Torberel.Tests
         {
             Run(() =>
             {
+                Exec("INSERT INTO TBL_PARTNERS (PRTNR_NAME, RCRD_STUS, is_sale) VALUES ('New doc partner', 1, 1)");
                 int before = Convert.ToInt32(Scalar("SELECT COUNT(*) FROM FUJIFILM_Moves"));
                 var form = Open(-1);
                 Assert.Equal("Агуулах дамжигч - зөрүү - нэмэх", form.Text);
+                Assert.Contains(form.Data.Tables["Partners"].Rows.Cast<System.Data.DataRow>(), r => (string)r["PRTNR_NAME"] == "New doc partner");
                 Assert.True((DateTime.Now - (DateTime)Field<DateEdit>(form, "deDate").EditValue).TotalMinutes < 1);
                 Assert.Contains("warehouse_id", Errors.Single());
                 Assert.Equal(before, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM FUJIFILM_Moves")));
@@ -91,13 +93,38 @@ namespace Sto_Move_Torberel.Tests
             Run(() =>
             {
                 var form = Open(Document("Save checks"));
-                Field<DateEdit>(form, "deDate").EditValue = DateTime.Now.AddDays(2);
+                Field<DateEdit>(form, "deDate").EditValue = DateTime.Today.AddDays(1);
                 var texts = Dialogs(() => Field<SimpleButton>(form, "btnSearch").PerformClick(), Close(DialogResult.OK));
                 Assert.Equal("\nАгуулахын баримт хоосон байна.\nОгноо одоогоос хэтэрсэн байна.", texts.Single());
                 Field<DateEdit>(form, "deDate").EditValue = null;
                 texts = Dialogs(() => Field<SimpleButton>(form, "btnSearch").PerformClick(), Close(DialogResult.OK));
                 Assert.Equal("\nОгноо хоосон байна.\nАгуулахын баримт хоосон байна.", texts.Single());
                 Assert.Equal(DialogResult.None, form.DialogResult);
+                form.DialogResult = DialogResult.OK;
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void MoveHeadOpensWithoutPartnerAndConfirmCopiesItsDateToSales()
+        {
+            Run(() =>
+            {
+                int id = Document("Move head");
+                string fullId = (string)Scalar("INSERT INTO NormDaliulgaHead (torberel_id, date, date_year, date_month) VALUES (@p0, '2024-01-05', 2024, 1); SELECT full_id FROM NormDaliulgaHead WHERE Id = SCOPE_IDENTITY()", id);
+                Exec("INSERT INTO Sales (normDaliulgaHead_full_id, date, date_year, date_month) VALUES (@p0, '2024-01-05', 2024, 1)", fullId);
+                var form = Open(id);
+                form.lueFromPartner.EditValue = null;
+                // Opened on the saved move as FManage's move handlers open it, then confirmed.
+                var head = new FManageMoveHead { Conn = Conn, full_id = fullId, isEditable = true, isBatlah = true, parent_form = form };
+                head.deDate.EditValue = new DateTime(2025, 3, 4, 10, 0, 0);
+                var texts = Dialogs(() => head.ShowDialog(), f => Field<SimpleButton>(f, "btIsActiveChange").PerformClick());
+                Assert.Equal("Нөхөн төлбөрийн орлогын баримт засах", texts.Single());
+                Assert.Equal(DialogResult.OK, head.DialogResult);
+                var sale = Table("SELECT date, date_year, date_month FROM Sales WHERE normDaliulgaHead_full_id = @p0", fullId).Rows[0];
+                Assert.Equal(new DateTime(2025, 3, 4, 10, 0, 0), sale["date"]);
+                Assert.Equal(2025, Convert.ToInt32(sale["date_year"]));
+                Assert.Equal(3, Convert.ToInt32(sale["date_month"]));
                 form.DialogResult = DialogResult.OK;
                 form.Close();
             });
