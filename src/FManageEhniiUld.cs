@@ -49,9 +49,8 @@ namespace Sto_Move_Torberel
 
         private void FManageChetHuvvaari_Load(object sender, EventArgs e)
         {
-            // This query is keyed on RecordId, so in add mode it asks for Id=-1. The item list
-            // comes only from the rows this query returns.
-            DBRes.Fill(DS, "SELECT * FROM Cha_Uldegdel_Niluuleh_Garah WHERE Id=" + RecordId.ToString() + " AND IsActive=1", "dt");
+            // The item list holds every active item, in add and edit mode alike.
+            DBRes.Fill(DS, "SELECT * FROM Cha_Uldegdel_Niluuleh_Garah WHERE IsActive=1", "dt");
             lue_Npos.Properties.DataSource = DS.Tables["dt"];
 
             bteWarehouse._moduleName = "FFindWarehouse";

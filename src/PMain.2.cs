@@ -36,24 +36,30 @@ namespace Sto_Move_Torberel
         {
             isLoading = true;
             int focusedRow = gridView.FocusedRowHandle;
-            DBRes.Fill(dataSet, "Sp_Get_Sto_Torberel_v1", tableName);
-            dataGrid.DataSource = (dataSet.Tables[tableName]);
-            
-            // A handle of -1 or below means no data row was focused, so focus is left as the grid
-            // sets it. If the list has shrunk, focus clamps to the last row. For example, a saved
-            // handle of 7 with 5 rows left focuses row 4.
-            if (focusedRow > -1)
+            // A failed reload still clears isLoading, so the handlers keep working afterwards.
+            try
             {
-                if (gridView.RowCount > focusedRow) {
-                    gridView.FocusedRowHandle = focusedRow;
-                }
-                else
+                DBRes.Fill(dataSet, "Sp_Get_Sto_Torberel_v1", tableName);
+                dataGrid.DataSource = (dataSet.Tables[tableName]);
+                
+                // A handle of -1 or below means no data row was focused, so focus is left as the grid
+                // sets it. If the list has shrunk, focus clamps to the last row. For example, a saved
+                // handle of 7 with 5 rows left focuses row 4.
+                if (focusedRow > -1)
                 {
-                    gridView.FocusedRowHandle = (gridView.RowCount - 1);
+                    if (gridView.RowCount > focusedRow) {
+                        gridView.FocusedRowHandle = focusedRow;
+                    }
+                    else
+                    {
+                        gridView.FocusedRowHandle = (gridView.RowCount - 1);
+                    }
                 }
             }
-            
-            isLoading = false;
+            finally
+            {
+                isLoading = false;
+            }
         }
 
         void AddRecord(object sender, EventArgs e)
@@ -201,33 +207,39 @@ namespace Sto_Move_Torberel
         private void FillData()
         {
             isLoading = true;
-            int focusedRow = distributionView.FocusedRowHandle;
-
-            DBRes.AddParam(new SqlParameter("@BegDate", SqlDbType.DateTime)).Value = Convert.ToDateTime(startDateItem.EditValue).Date;
-            DBRes.AddParam(new SqlParameter("@EndDate", SqlDbType.DateTime)).Value = Convert.ToDateTime(endDateItem.EditValue).Date;
-            DBRes.AddParam(new SqlParameter("@BillTypeID", SqlDbType.Int)).Value = NULL.Contains(billTypeItem.EditValue) ? (object)DBNull.Value : billTypeItem.EditValue;
-            DBRes.AddParam(new SqlParameter("@IsHospital", SqlDbType.Bit)).Value = hospitalCheckItem.Checked;
-            DBRes.Fill(dataSet, "Sp_Get_Sto_Tugeelt", "Tugeelt");
-            distributionGrid.DataSource = dataSet.Tables["Tugeelt"];
-
-            if (focusedRow > -1)
+            // A failed load still clears isLoading, so the handlers keep working afterwards.
+            try
             {
-                distributionView.FocusedRowHandle = distributionView.RowCount > focusedRow ? focusedRow : distributionView.RowCount - 1;
+                int focusedRow = distributionView.FocusedRowHandle;
+
+                DBRes.AddParam(new SqlParameter("@BegDate", SqlDbType.DateTime)).Value = Convert.ToDateTime(startDateItem.EditValue).Date;
+                DBRes.AddParam(new SqlParameter("@EndDate", SqlDbType.DateTime)).Value = Convert.ToDateTime(endDateItem.EditValue).Date;
+                DBRes.AddParam(new SqlParameter("@BillTypeID", SqlDbType.Int)).Value = NULL.Contains(billTypeItem.EditValue) ? (object)DBNull.Value : billTypeItem.EditValue;
+                DBRes.AddParam(new SqlParameter("@IsHospital", SqlDbType.Bit)).Value = hospitalCheckItem.Checked;
+                DBRes.Fill(dataSet, "Sp_Get_Sto_Tugeelt", "Tugeelt");
+                distributionGrid.DataSource = dataSet.Tables["Tugeelt"];
+
+                if (focusedRow > -1)
+                {
+                    distributionView.FocusedRowHandle = distributionView.RowCount > focusedRow ? focusedRow : distributionView.RowCount - 1;
+                }
+
+                DateTime printedStart = Convert.ToDateTime(printedStartItem.EditValue).Date;
+                DateTime printedEnd = Convert.ToDateTime(printedEndItem.EditValue).Date;
+                DBRes.AddParam(new SqlParameter("@BegDate", SqlDbType.DateTime)).Value = printedStart.AddDays(1 - printedStart.Day);
+                DBRes.AddParam(new SqlParameter("@EndDate", SqlDbType.DateTime)).Value = printedEnd.AddDays(1 - printedEnd.Day).AddMonths(1).AddDays(-1);
+                DBRes.Fill(dataSet, "Sp_Get_Sto_Tugeelt_Printed", "Monthly");
+                monthlyGrid.DataSource = dataSet.Tables["Monthly"];
+
+                DBRes.AddParam(new SqlParameter("@BegDate", SqlDbType.DateTime)).Value = printedStart;
+                DBRes.AddParam(new SqlParameter("@EndDate", SqlDbType.DateTime)).Value = printedEnd;
+                DBRes.Fill(dataSet, "Sp_Get_Sto_Tugeelt_Printed", "Daily");
+                printableGrid.DataSource = dataSet.Tables["Daily"];
             }
-
-            DateTime printedStart = Convert.ToDateTime(printedStartItem.EditValue).Date;
-            DateTime printedEnd = Convert.ToDateTime(printedEndItem.EditValue).Date;
-            DBRes.AddParam(new SqlParameter("@BegDate", SqlDbType.DateTime)).Value = printedStart.AddDays(1 - printedStart.Day);
-            DBRes.AddParam(new SqlParameter("@EndDate", SqlDbType.DateTime)).Value = printedEnd.AddDays(1 - printedEnd.Day).AddMonths(1).AddDays(-1);
-            DBRes.Fill(dataSet, "Sp_Get_Sto_Tugeelt_Printed", "Monthly");
-            monthlyGrid.DataSource = dataSet.Tables["Monthly"];
-
-            DBRes.AddParam(new SqlParameter("@BegDate", SqlDbType.DateTime)).Value = printedStart;
-            DBRes.AddParam(new SqlParameter("@EndDate", SqlDbType.DateTime)).Value = printedEnd;
-            DBRes.Fill(dataSet, "Sp_Get_Sto_Tugeelt_Printed", "Daily");
-            printableGrid.DataSource = dataSet.Tables["Daily"];
-
-            isLoading = false;
+            finally
+            {
+                isLoading = false;
+            }
             LoadDetails();
         }
 

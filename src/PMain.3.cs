@@ -469,8 +469,8 @@ namespace Sto_Move_Torberel
             hospitalColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             hospitalColumn.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
             hospitalColumn.Caption = "Эмнэлэг";
-            hospitalColumn.DisplayFormat.FormatString = "yyyy-MM-dd";
-            hospitalColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            hospitalColumn.DisplayFormat.FormatString = "n2";
+            hospitalColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             hospitalColumn.FieldName = "HospitalRate";
             hospitalColumn.FilterMode = ColumnFilterMode.DisplayText;
             hospitalColumn.Name = "aas";

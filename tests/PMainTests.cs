@@ -76,7 +76,7 @@ namespace Sto_Move_Torberel.Tests
             {
                 Exec("INSERT INTO BillType (BillTypeID, BillType) VALUES (7, 'Bill-7'), (8, 'Bill-8')");
                 var day = new DateTime(2025, 3, 10);
-                Distribution(day, 7, true, "Dist-H");
+                Exec("UPDATE Sto_Tugeelt SET HospitalRate = 12.5 WHERE i_ID = @p0", Distribution(day, 7, true, "Dist-H"));
                 Distribution(day.AddDays(1), 8, false, "Dist-N");
                 Distribution(day.AddDays(40), 7, true, "Dist-Late");
                 var form = Open();
@@ -84,6 +84,8 @@ namespace Sto_Move_Torberel.Tests
                 Field<BarEditItem>(form, "endDateItem").EditValue = day.AddDays(2);
                 Field<BarButtonItem>(form, "refreshButton").PerformClick();
                 Assert.Equal(new[] { "Dist-H", "Dist-N" }, Rows(form, "distributionView").Select(r => (string)r["CustomerName"]));
+                var view = Field<GridView>(form, "distributionView");
+                Assert.Equal("12.50", view.GetRowCellDisplayText(0, view.Columns["HospitalRate"]));
 
                 Field<BarEditItem>(form, "billTypeItem").EditValue = 8;
                 Field<ToolStripMenuItem>(form, "refreshMenuItem").PerformClick();
@@ -198,7 +200,14 @@ namespace Sto_Move_Torberel.Tests
                 var form = Open();
                 Tab(form, "issuedPage");
                 Item("Added-Item");
-                Dialogs(() => Field<SimpleButton>(form, "issuedSaveButton").PerformClick(), FillBalance("Added-Item", 33m));
+                // The dialog's own item list holds the active items in add mode too.
+                string[] items = null;
+                Dialogs(() => Field<SimpleButton>(form, "issuedSaveButton").PerformClick(), f =>
+                {
+                    items = ((DataTable)Field<LookUpEdit>(f, "lue_Npos").Properties.DataSource).Rows.Cast<DataRow>().Select(r => (string)r["NAME_NO"]).ToArray();
+                    FillBalance("Added-Item", 33m)(f);
+                });
+                Assert.Contains("Added-Item", items);
                 var view = Field<GridView>(form, "gridView");
                 Assert.Equal("Added-Item", view.GetFocusedDataRow()["TabNo"]);
                 Assert.Equal(33m, Convert.ToDecimal(view.GetFocusedDataRow()["Amount"]));
