@@ -283,7 +283,10 @@ CREATE TABLE torberel_tailan (
     org_code_date nvarchar(50),
     row_no nvarchar(50),
     ref_no nvarchar(50),
-    su nvarchar(50)
+    su nvarchar(50),
+    is_hybrid bit,
+    tr_uuid nvarchar(50),
+    bill_no nvarchar(50)
 )
 GO
 

@@ -84,7 +84,7 @@ namespace Sto_Move_Torberel
         {
             SqlDataAdapter da = new SqlDataAdapter(string.Empty, PluginInterface.FormPlugin.DBRes.conn);
             da.SelectCommand.CommandText = "select a.id, a.as_code, a.gareg_no, a.createdDate, a.status, a.total_price, a.total_vat, a.total_citytax, a.org_bill_id, a.org_code_date, " +
-                " a.row_no, a.ref_no, a.su, b.value as su_name from torberel_tailan a left join BsView b on a.su = b.ParamValue where a.id = @id and b.CATEGORY = 'BOTAX_BALANCE_UNIT'";
+                " a.row_no, a.ref_no, a.su, b.value as su_name, a.is_hybrid, a.tr_uuid, a.bill_no from torberel_tailan a left join BsView b on a.su = b.ParamValue and b.CATEGORY = 'BOTAX_BALANCE_UNIT' where a.id = @id";
             da.SelectCommand.Parameters.Add("@id", SqlDbType.Int).Value = torberel_id;
             try
             {
@@ -95,6 +95,7 @@ namespace Sto_Move_Torberel
                 MessageBox.Show(ex.Message);
                 // On a database error the message is shown and printing continues with whatever
                 // rows were already filled.
+                da.Dispose();
                 return;
             }
             // Tax registration happens only when VAT is enabled in the default settings. Otherwise
@@ -140,11 +141,11 @@ namespace Sto_Move_Torberel
                         }
 
                         // This is reached only after a success that returned QR data but no
-                        // lottery. It compares the month number of createdDate with the current
-                        // month; the year is not compared.
+                        // lottery. It compares the month and year of createdDate with the current
+                        // month.
                         if (qr.Length > 0 && lottery.Length == 0)
                         {
-                            if (Convert.ToDateTime(r["createdDate"]).Month != DateTime.Now.Month)
+                            if (Convert.ToDateTime(r["createdDate"]).Month != DateTime.Now.Month || Convert.ToDateTime(r["createdDate"]).Year != DateTime.Now.Year)
                             {
                                 lottery = "Хуучин бараа /Хэвлэх боломжгүй/";
                             }
@@ -171,6 +172,7 @@ namespace Sto_Move_Torberel
             catch (SqlException ex)
             {
                 MessageBox.Show(ex.Message);
+                da.Dispose();
                 return;
             }
             da.Dispose();

@@ -90,10 +90,11 @@ namespace Sto_Move_Torberel
             ZXing.BarcodeWriter qr = new ZXing.BarcodeWriter();
             qr.Format = ZXing.BarcodeFormat.QR_CODE;
             qr.Options.Margin = 0;
-            qr.Options.Height = 100;
-            qr.Options.Width = 100;
+            // The code is drawn at the 80x80 size of its box, so CenterImage shows it whole.
+            qr.Options.Height = 80;
+            qr.Options.Width = 80;
 
-            QRCode.Image = new Bitmap(qr.Write(data_str));
+            QRCode.Image = qr.Write(data_str);
             // Replaces the Squeeze mode set before the image was assigned.
             QRCode.Sizing = DevExpress.XtraPrinting.ImageSizeMode.CenterImage;
         }

@@ -156,17 +156,41 @@ namespace Sto_Move_Torberel.Tests
                 Exec("INSERT INTO torberel_tailan (id, as_code, su, createdDate) VALUES (@p0, 'AS-1', 'U1', @p1)", id, DateTime.Today);
                 Exec("INSERT INTO BsView (CATEGORY, ParamValue, value) VALUES ('BOTAX_BALANCE_UNIT', 'U1', 'Unit one')");
                 Exec("INSERT INTO torberel_tailan_add1 (hid, invoiceNo, customerName, amount, balance) VALUES (@p0, 'INV-77', 'Customer 77', 120, 20)", id);
+                // A hybrid receipt with no bill and no balance unit: it prints, and its bill is asked of the tax authority.
+                Exec("INSERT INTO torberel_tailan (id, as_code, createdDate, is_hybrid, tr_uuid) VALUES (@p0, 'AS-2', @p1, 1, 'UUID-2')", id, DateTime.Today);
                 var form = Open(id);
                 string[] lines = null;
-                Dialogs(() => Field<SimpleButton>(form, "btnPrintPreview").PerformClick(), f =>
+                PluginInterface.FormPlugin.DefaultSettings.is_enable_VAT = true;
+                try
                 {
-                    lines = ((ReportPreviewForm)f).LinesBox.Lines;
-                    f.Close();
-                });
+                    var texts = Dialogs(() => Field<SimpleButton>(form, "btnPrintPreview").PerformClick(), Close(DialogResult.OK), f =>
+                    {
+                        lines = ((ReportPreviewForm)f).LinesBox.Lines;
+                        f.Close();
+                    });
+                    Assert.Equal("E-barimt: the tax authority's PosAPI service is not reachable; no receipt was issued for UUID-2.", texts[0]);
+                }
+                finally { PluginInterface.FormPlugin.DefaultSettings.is_enable_VAT = false; }
+                Assert.Contains("Хэвлэх боломжгүй /ХАОТ дээр харагдах/", lines);
                 Assert.Contains(lines, l => l.Contains("INV-77") && l.Contains("Customer 77") && l.Contains("120.00"));
                 Assert.Contains("Зөрүү: 0", lines);
                 form.DialogResult = DialogResult.OK;
                 form.Close();
+            });
+        }
+
+        [Fact]
+        public void PosSectionDrawsTheWholeQrCodeInsideItsBox()
+        {
+            Run(() =>
+            {
+                // The receipt's POS section as its report hands it a receipt's QR data.
+                var section = new repPosApiSection();
+                section.Parameters["qrdata_param"].Value = "QR-DATA-1";
+                section.CreateDocument();
+                var qr = section.PrintedPictures.Single();
+                Assert.True(qr.Image.Width <= qr.SizeF.Width && qr.Image.Height <= qr.SizeF.Height);
+                Assert.Equal("QR-DATA-1", new ZXing.BarcodeReader().Decode((System.Drawing.Bitmap)qr.Image).Text);
             });
         }
     }
