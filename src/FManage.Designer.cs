@@ -825,7 +825,7 @@ namespace Sto_Move_Torberel
             this.btnLinesDelete.Id = 2;
             this.btnLinesDelete.Name = "btnLinesDelete";
             this.btnLinesDelete.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
-            this.btnLinesDelete.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(DeleteOrlogoMove);
+            this.btnLinesDelete.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(DeleteOrlogoLine);
             // 
             // barEditDate
             // 
@@ -952,7 +952,7 @@ namespace Sto_Move_Torberel
             this.menuItemZarlagaDelete.Name = "menuItemZarlagaDelete";
             this.menuItemZarlagaDelete.Size = new System.Drawing.Size(109, 22);
             this.menuItemZarlagaDelete.Text = "Хэвлэх";
-            this.menuItemZarlagaDelete.Click += new System.EventHandler(DeleteOrlogoMoveClick);
+            this.menuItemZarlagaDelete.Click += new System.EventHandler(DeleteOrlogoLineClick);
             // 
             // gvGridLines_o
             // 

@@ -76,7 +76,7 @@ namespace Sto_Move_Torberel
         private void UpdateOrlogoButtons2()
         {
             // With no focused line, line edit and delete are disabled, and adding is allowed only
-            // when a move is focused and the user may edit under the current VAT flag.
+            // when a move is focused and both the form and the warehouse permit editing.
             if (gvGridLines_o.FocusedRowHandle < 0)
             {
                 if (movesView.FocusedRowHandle < 0)
@@ -85,7 +85,7 @@ namespace Sto_Move_Torberel
                 }
                 else
                 {
-                    this.addOrlogoItem.Enabled = base.isEditable & this.hasVatFlag;
+                    this.addOrlogoItem.Enabled = base.isEditable & this.warehouseCanEdit;
                 }
                 this.btnLinesEdit.Enabled = false;
                 this.btnLinesDelete.Enabled = false;
@@ -98,9 +98,9 @@ namespace Sto_Move_Torberel
             // no deletions; editing a focused line stays enabled so it can still be viewed.
             if (movesView.GetFocusedDataRow()["eid"].ToString().Length == 0)
             {
-                this.addOrlogoItem.Enabled = (base.isEditable & this.hasVatFlag);
-                this.btnLinesDelete.Enabled = (base.isEditable & this.hasVatFlag);
-                this.menuItemZarlagaDelete.Enabled = (base.isEditable & this.hasVatFlag);
+                this.addOrlogoItem.Enabled = (base.isEditable & this.warehouseCanEdit);
+                this.btnLinesDelete.Enabled = (base.isEditable & this.warehouseCanEdit);
+                this.menuItemZarlagaDelete.Enabled = (base.isEditable & this.warehouseCanEdit);
                 if (movesView.GetFocusedDataRow()["isClosed"].ToString().ToLower() == "true")
                 {
                     this.addOrlogoItem.Enabled = false;
@@ -129,7 +129,7 @@ namespace Sto_Move_Torberel
                 }
                 else
                 {
-                    this.addZarlagaItem.Enabled = base.isEditable & this.hasVatFlag;
+                    this.addZarlagaItem.Enabled = base.isEditable & this.warehouseCanEdit;
                 }
                 this.btnEditLine.Enabled = false;
                 this.btnDeleteLine.Enabled = false;
@@ -140,9 +140,9 @@ namespace Sto_Move_Torberel
             btnEditLine.Enabled = true;
             if (viewLinesZarlaga.GetFocusedDataRow()["eid"].ToString().Length == 0)
             {
-                this.addZarlagaItem.Enabled = (base.isEditable & this.hasVatFlag);
-                this.btnDeleteLine.Enabled = (base.isEditable & this.hasVatFlag);
-                this.menuItemOrlogoDelete.Enabled = (base.isEditable & this.hasVatFlag);
+                this.addZarlagaItem.Enabled = (base.isEditable & this.warehouseCanEdit);
+                this.btnDeleteLine.Enabled = (base.isEditable & this.warehouseCanEdit);
+                this.menuItemOrlogoDelete.Enabled = (base.isEditable & this.warehouseCanEdit);
                 if (viewLinesZarlaga.GetFocusedDataRow()["isClosed"].ToString().ToLower() == "true")
                 {
                     this.addZarlagaItem.Enabled = false;
@@ -372,7 +372,7 @@ namespace Sto_Move_Torberel
                 // Rows[0] assumes the record exists; an unknown RecordId throws here.
                 DataRow dr = Data.Tables["SelectedMove"].Rows[0];
 
-                this.currentFullId = dr["flm_is_closed"].ToString();
+                this.isClosedText = dr["flm_is_closed"].ToString();
 
                 docNumberEdit.EditValue = dr["ID"].ToString();
                 if (!NULL.Contains(dr["flm_eid"]))
@@ -637,33 +637,33 @@ namespace Sto_Move_Torberel
                 MessageBox.Show("Ханган нийлүүлэгчийн мэдээлэл хоосон байх ёсгүй.");
                 return;
             }
-            FManageMoveHead frmManLine = new FManageMoveHead();
-            frmManLine.Conn = this.Conn;
-            frmManLine.is_orlogo = true;
+            FManageMoveHead form = new FManageMoveHead();
+            form.Conn = this.Conn;
+            form.is_orlogo = true;
 
             // When the warehouse is marked is_vat, new incoming moves are forced to the VAT mode
             // and the user cannot change it.
             if (!NULL.Contains(this.WarehouseEdit._GetColumnValue("is_vat")) && Convert.ToBoolean(this.WarehouseEdit._GetColumnValue("is_vat")))
             {
-                frmManLine.lueVAT_zarlaga.EditValue = "S";
-                frmManLine.lueVAT_zarlaga.Properties.ReadOnly = true;
+                form.lueVAT_zarlaga.EditValue = "S";
+                form.lueVAT_zarlaga.Properties.ReadOnly = true;
             }
             else
             {
-                frmManLine.lueVAT_zarlaga.EditValue = "Z";
+                form.lueVAT_zarlaga.EditValue = "Z";
             }
 
-            frmManLine.isEditable = (base.isEditable & this.hasVatFlag);
-            frmManLine.isBatlah = base.isBatlah;
-            frmManLine.parent_form = this;
-            if (frmManLine.ShowDialog() == DialogResult.OK)
+            form.isEditable = (base.isEditable & this.warehouseCanEdit);
+            form.isBatlah = base.isBatlah;
+            form.parent_form = this;
+            if (form.ShowDialog() == DialogResult.OK)
             {
                 IsDBChanged = true;
                 LoadMovesOrlogo();
-                SetFocusNewRow_OnGrid(movesView, this.Data.Tables[tMovesOrlogo], frmManLine.full_id, "id", true);
+                SetFocusNewRow_OnGrid(movesView, this.Data.Tables[tMovesOrlogo], form.full_id, "id", true);
                 UpdateOrlogoButtons();
             }
-            frmManLine.Dispose();
+            form.Dispose();
         }
 
         /// <summary>
@@ -698,29 +698,29 @@ namespace Sto_Move_Torberel
             {
                 isConfirmed = true;
             }
-            FManageMoveHead frmManLine = new FManageMoveHead();
-            frmManLine.Conn = this.Conn;
-            frmManLine.is_orlogo = true;
-            frmManLine.full_id = full_id;
-            frmManLine.deDate.EditValue = movesView.GetFocusedDataRow()["eid"];
+            FManageMoveHead form = new FManageMoveHead();
+            form.Conn = this.Conn;
+            form.is_orlogo = true;
+            form.full_id = full_id;
+            form.deDate.EditValue = movesView.GetFocusedDataRow()["eid"];
             if (!NULL.Contains(movesView.GetFocusedDataRow()["flm_trtype"]) && Convert.ToBoolean(movesView.GetFocusedDataRow()["flm_trtype"]))
             {
-                frmManLine.lueVAT_zarlaga.EditValue = "S";
+                form.lueVAT_zarlaga.EditValue = "S";
                 if (!NULL.Contains(this.WarehouseEdit._GetColumnValue("is_vat")) && Convert.ToBoolean(this.WarehouseEdit._GetColumnValue("is_vat")))
                 {
-                    frmManLine.lueVAT_zarlaga.Properties.ReadOnly = true;
+                    form.lueVAT_zarlaga.Properties.ReadOnly = true;
                 }
             }
             else
             {
-                frmManLine.lueVAT_zarlaga.EditValue = "Z";
+                form.lueVAT_zarlaga.EditValue = "Z";
             }
 
-            frmManLine.isEditable = (base.isEditable & this.hasVatFlag) && !isConfirmed;
-            frmManLine.is_confirmed = isConfirmed;
-            frmManLine.isBatlah = base.isBatlah;
-            frmManLine.parent_form = this;
-            if (frmManLine.ShowDialog() == DialogResult.OK)
+            form.isEditable = (base.isEditable & this.warehouseCanEdit) && !isConfirmed;
+            form.is_confirmed = isConfirmed;
+            form.isBatlah = base.isBatlah;
+            form.parent_form = this;
+            if (form.ShowDialog() == DialogResult.OK)
             {
                 IsDBChanged = true;
                 LoadMovesOrlogo();
@@ -728,7 +728,7 @@ namespace Sto_Move_Torberel
                 LoadOrlogo();
                 UpdateOrlogoButtons2();
             }
-            frmManLine.Dispose();
+            form.Dispose();
         }
 
         /// <summary>

@@ -70,7 +70,7 @@ namespace Sto_Move_Torberel
                         full_id = fullId,
                         Conn = Conn,
                         parent_form = this,
-                        isEditable = isEditable && hasVatFlag && !isConfirmed
+                        isEditable = isEditable && warehouseCanEdit && !isConfirmed
                     };
                     // Reloads happen only on OK. Moves come first, then the focused move's lines
                     // and buttons, then the full line list; UpdateDifference reads the stock_qty
@@ -90,7 +90,7 @@ namespace Sto_Move_Torberel
                 /// Deletes the single focused incoming line by its i_ID after the user confirms.
                 /// The move header is left in place.
                 /// </summary>
-                void DeleteOrlogoMove(object sender, ItemClickEventArgs e) 
+                void DeleteOrlogoLine(object sender, ItemClickEventArgs e) 
                 {
                     string fullId = string.Empty;
                     try
@@ -125,11 +125,11 @@ namespace Sto_Move_Torberel
                     cmd.Transaction = trans;
                     if (fullId != string.Empty)
                     {
-                        cmd.Parameters.Add("full_id", SqlDbType.VarChar, 20).Value = (object)fullId;
+                        cmd.Parameters.Add("full_id", SqlDbType.VarChar, 20).Value = fullId;
                     }
                     else
                     {
-                        cmd.Parameters.Add("full_id", SqlDbType.VarChar, 20).Value = (object)DBNull.Value;
+                        cmd.Parameters.Add("full_id", SqlDbType.VarChar, 20).Value = DBNull.Value;
                     }
                     try
                     {
@@ -166,8 +166,8 @@ namespace Sto_Move_Torberel
                 void EditOrlogoLineClick(object sender, EventArgs e) {
                     EditOrlogoLine(null, null);
                 } 
-                void DeleteOrlogoMoveClick(object sender, EventArgs e) {
-                    DeleteOrlogoMove(null, null);
+                void DeleteOrlogoLineClick(object sender, EventArgs e) {
+                    DeleteOrlogoLine(null, null);
                 }
                 /// <summary>
                 /// _static._MouseCheck filters the mouse event against the lines view. Only events
@@ -228,7 +228,7 @@ namespace Sto_Move_Torberel
                     { 
                         form.lueVAT_zarlaga.EditValue = "Z";
                     }
-                    form.isEditable = isEditable && hasVatFlag;
+                    form.isEditable = isEditable && warehouseCanEdit;
                     form.isBatlah = isBatlah;
                     form.parent_form = this;
                     if (form.ShowDialog() == DialogResult.OK)
@@ -296,7 +296,7 @@ namespace Sto_Move_Torberel
                         form.VATcustomerTIN = viewLinesZarlaga.GetFocusedDataRow()["EBarimtCustomerTIN"].ToString();
                     }
                     form.deEBarimtDate.EditValue = viewLinesZarlaga.GetFocusedDataRow()["EBarimtDate"];
-                    form.isEditable = isEditable && hasVatFlag && !isConfirmed;
+                    form.isEditable = isEditable && warehouseCanEdit && !isConfirmed;
                     form.is_confirmed = isConfirmed;
                     form.isBatlah = isBatlah;
                     form.parent_form = this;
@@ -337,8 +337,8 @@ namespace Sto_Move_Torberel
 DELETE Sto_Move_Torberel_log FROM Sto_Move_Torberel_log inlog INNER JOIN Sto_Move_Torberel log ON log.i_ID = inlog.log_id WHERE inlog.log_id IN (SELECT log.i_ID FROM Sto_Move_Torberel log WHERE log.full_id = @full_id AND log.confirmed = 0 AND log.type_name = 'Зарлагадах')
 DELETE FROM Sto_Move_Torberel WHERE full_id = @full_id AND confirmed = 0 AND type_name = 'Зарлагадах'", Conn);
                     cmd.Transaction = trans;
-                    cmd.Parameters.Add("full_id", SqlDbType.VarChar, 20).Value = (object)fullId;
-                    cmd.Parameters.Add("user_id", SqlDbType.Int).Value = (object)UserID;
+                    cmd.Parameters.Add("full_id", SqlDbType.VarChar, 20).Value = fullId;
+                    cmd.Parameters.Add("user_id", SqlDbType.Int).Value = UserID;
                     try
                     {
                         cmd.ExecuteNonQuery();
@@ -419,7 +419,7 @@ DELETE FROM Sto_Move_Torberel WHERE full_id = @full_id AND confirmed = 0 AND typ
                         return;
                     }
                     object[] args = new object[] { fullId, UserID };
-                    if ((object[])ShowModule("FZarlagatTorberel", args).resultList == null)
+                    if (ShowModule("FZarlagatTorberel", args).resultList == null)
                     {
                         MessageBox.Show("Буцаах үйлдэл амжилтгүй боллоо!");
                         return;
@@ -503,7 +503,7 @@ DELETE FROM Sto_Move_Torberel WHERE full_id = @full_id AND confirmed = 0 AND typ
                         full_id = fullId,
                         Conn = Conn,
                         parent_form = this,
-                        isEditable = isEditable && hasVatFlag && !isConfirmed
+                        isEditable = isEditable && warehouseCanEdit && !isConfirmed
                     };
                     if (form.ShowDialog() == DialogResult.OK)
                     {
@@ -546,11 +546,11 @@ DELETE FROM Sto_Move_Torberel WHERE full_id = @full_id AND confirmed = 0 AND typ
                     cmd.Transaction = trans;
                     if (fullId != string.Empty)
                     {
-                        cmd.Parameters.Add("full_id", SqlDbType.VarChar, 20).Value = (object)fullId;
+                        cmd.Parameters.Add("full_id", SqlDbType.VarChar, 20).Value = fullId;
                     }
                     else
                     {
-                        cmd.Parameters.Add("full_id", SqlDbType.VarChar, 20).Value = (object)DBNull.Value;
+                        cmd.Parameters.Add("full_id", SqlDbType.VarChar, 20).Value = DBNull.Value;
                     }
                     try
                     {
@@ -627,11 +627,11 @@ DELETE FROM Sto_Move_Torberel WHERE full_id = @full_id AND confirmed = 0 AND typ
                 /// of being reset to false.
                 /// </summary>
                 void LoadFlags(object sender, EventArgs e) {
-                    if (!NULL.Contains(WarehouseEdit._GetColumnValue("can_edit"))) { hasVatFlag = Convert.ToBoolean(WarehouseEdit._GetColumnValue("can_edit")); }
-                    if (!NULL.Contains(WarehouseEdit._GetColumnValue("EBarimtReg"))) { isLockedFlag = Convert.ToBoolean(WarehouseEdit._GetColumnValue("EBarimtReg")); }
+                    if (!NULL.Contains(WarehouseEdit._GetColumnValue("can_edit"))) { warehouseCanEdit = Convert.ToBoolean(WarehouseEdit._GetColumnValue("can_edit")); }
+                    if (!NULL.Contains(WarehouseEdit._GetColumnValue("EBarimtReg"))) { isEBarimtReg = Convert.ToBoolean(WarehouseEdit._GetColumnValue("EBarimtReg")); }
                     if (!NULL.Contains(WarehouseEdit._GetColumnValue("is_use_series"))) { is_use_series = Convert.ToBoolean(WarehouseEdit._GetColumnValue("is_use_series")); }
                     // Search is allowed only when both the form and the warehouse permit editing.
-                    btnSearch.Enabled = isEditable && hasVatFlag;
+                    btnSearch.Enabled = isEditable && warehouseCanEdit;
                 }
 
                 /// <summary>
@@ -644,7 +644,7 @@ DELETE FROM Sto_Move_Torberel WHERE full_id = @full_id AND confirmed = 0 AND typ
                     SqlCommand cmd = new SqlCommand(@"UPDATE Sto_Move_Torberel SET partner_id = @partner_id WHERE i_ID = @i_ID", Conn);
                     SqlTransaction trans = Conn.BeginTransaction();
                     cmd.Transaction = trans;
-                    cmd.Parameters.Add("i_ID",SqlDbType.Int).Value = (object)RecordId;
+                    cmd.Parameters.Add("i_ID",SqlDbType.Int).Value = RecordId;
                     if (!NULL.Contains(lueFromPartner.EditValue))
                     {
                         cmd.Parameters.Add("partner_id", SqlDbType.Int).Value = lueFromPartner.EditValue;
@@ -652,7 +652,7 @@ DELETE FROM Sto_Move_Torberel WHERE full_id = @full_id AND confirmed = 0 AND typ
                     else 
                     {
                         // Clearing the partner stores NULL instead of failing.
-                        cmd.Parameters.Add("partner_id", SqlDbType.Int).Value = (object)DBNull.Value;
+                        cmd.Parameters.Add("partner_id", SqlDbType.Int).Value = DBNull.Value;
                     }
                     try
                     {

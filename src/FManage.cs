@@ -249,9 +249,9 @@ namespace Sto_Move_Torberel
         public string tLinesAllZarlaga = ResourceStrings.bu(-997901042);
         #endregion
 
-        private string currentFullId = string.Empty;
-        private bool hasVatFlag = true;
-        private bool isLockedFlag = true;
+        private string isClosedText = string.Empty;
+        private bool warehouseCanEdit = true;
+        private bool isEBarimtReg = true;
         private bool isNewDocument;
 
         public FManage()
@@ -441,11 +441,11 @@ namespace Sto_Move_Torberel
             if (movesView.GetFocusedDataRow()[ResourceStrings.bu(-997901583)].ToString().Length == 0)
             {
                 this.btnMoveAdd.Enabled = isEditable;
-                // Deleting and adding lines also require hasVatFlag, not just isEditable.
-                this.btnLineDelete.Enabled = isEditable && hasVatFlag;
-                this.addOrlogoItem.Enabled = isEditable && hasVatFlag;
-                this.btnLinesDelete.Enabled = isEditable && hasVatFlag;
-                this.menuItemZarlagaDelete.Enabled = isEditable && hasVatFlag;
+                // Deleting and adding lines also require warehouseCanEdit, not just isEditable.
+                this.btnLineDelete.Enabled = isEditable && warehouseCanEdit;
+                this.addOrlogoItem.Enabled = isEditable && warehouseCanEdit;
+                this.btnLinesDelete.Enabled = isEditable && warehouseCanEdit;
+                this.menuItemZarlagaDelete.Enabled = isEditable && warehouseCanEdit;
                 // A move whose status equals the success value is treated as completed and cannot
                 // be changed. Unlike the row colouring, this check lowercases the value instead of
                 // trimming it.
@@ -495,14 +495,14 @@ namespace Sto_Move_Torberel
             this.btnEditLine.Enabled = true;
 
             // An empty link column means the move is not linked yet, so changes follow isEditable
-            // and hasVatFlag.
+            // and warehouseCanEdit.
             if (viewLinesZarlaga.GetFocusedDataRow()[ResourceStrings.bu(-997901583)].ToString().Length == 0)
             {
                 this.btnMoveZAdd.Enabled = isEditable;
-                this.btnLinesZDelete.Enabled = isEditable && hasVatFlag;
-                this.addZarlagaItem.Enabled = isEditable && hasVatFlag;
-                this.btnDeleteLine.Enabled = isEditable && hasVatFlag;
-                this.menuItemOrlogoDelete.Enabled = isEditable && hasVatFlag;
+                this.btnLinesZDelete.Enabled = isEditable && warehouseCanEdit;
+                this.addZarlagaItem.Enabled = isEditable && warehouseCanEdit;
+                this.btnDeleteLine.Enabled = isEditable && warehouseCanEdit;
+                this.menuItemOrlogoDelete.Enabled = isEditable && warehouseCanEdit;
                 // A completed move disables every delete and add action, even when the form is
                 // editable.
                 if (viewLinesZarlaga.GetFocusedDataRow()[ResourceStrings.bu(-997901514)].ToString().ToLower() == ResourceStrings.bu(-997901550))
@@ -556,13 +556,13 @@ namespace Sto_Move_Torberel
             }
             #endregion
             #region set sub
-            ((RepositoryItem)this.lueFromPartner.Properties).ReadOnly = false;
+            this.lueFromPartner.Properties.ReadOnly = false;
             // The partner lookup becomes read-only as soon as any loaded move matches this filter.
             // It was reset to editable just above, so every reload re-evaluates the lock from
             // scratch.
             if (Data.Tables[tMovesOrlogo].Select(ResourceStrings.bu(-997902162)).Length != 0)
             {
-                ((RepositoryItem)this.lueFromPartner.Properties).ReadOnly = true;
+                this.lueFromPartner.Properties.ReadOnly = true;
             }
             #endregion
 
@@ -572,11 +572,11 @@ namespace Sto_Move_Torberel
             // unlocks again only when a reload returns zero rows.
             if (Data.Tables[tMovesOrlogo].Rows.Count > 0)
             {
-                ((RepositoryItem)((LookUpEdit)this.WarehouseEdit).Properties).ReadOnly = true;
+                this.WarehouseEdit.Properties.ReadOnly = true;
             }
             else
             {
-                ((RepositoryItem)((LookUpEdit)this.WarehouseEdit).Properties).ReadOnly = false;
+                this.WarehouseEdit.Properties.ReadOnly = false;
             }
             #endregion
         }
