@@ -127,7 +127,7 @@ namespace Sto_Move_Torberel
         /// Reads the record, warehouse and partner from parent_form, picks the initial date for new
         /// documents, and sets up visibility. isLoading is cleared only at the very end.
         /// </summary>
-        private void FManageTorberelHead_Load(object sender, EventArgs e)
+        private void FManageMoveHead_Load(object sender, EventArgs e)
         {
             i_torberel_id = this.parent_form.RecordId;
             i_to_wh_id = this.parent_form.WarehouseEdit._choosed_id;
@@ -300,24 +300,24 @@ namespace Sto_Move_Torberel
 
         private void lueVAT_zarlaga_EditValueChanged(object sender, EventArgs e)
         {
-            Boolean is_set_readonly = false;
-            if (!NULL.Contains(lueVAT_zarlaga.EditValue) && lueVAT_zarlaga.EditValue.ToString() == "S") { is_set_readonly = true; }
+            Boolean allow_edit = false;
+            if (!NULL.Contains(lueVAT_zarlaga.EditValue) && lueVAT_zarlaga.EditValue.ToString() == "S") { allow_edit = true; }
             // The VAT type is editable only for "S". Calling the type handler right after
             // re-applies the read-only state of the regno and name boxes to match.
-            lueVAT_type.Properties.ReadOnly = !is_set_readonly;
+            lueVAT_type.Properties.ReadOnly = !allow_edit;
             lueVAT_type_EditValueChanged(null, null);
-            deEBarimtDate.Properties.ReadOnly = !is_set_readonly;
+            deEBarimtDate.Properties.ReadOnly = !allow_edit;
         }
 
         private void lueVAT_type_EditValueChanged(object sender, EventArgs e)
         {
-            Boolean is_set_readonly = false;
-            if (!NULL.Contains(lueVAT_type.EditValue) && lueVAT_type.EditValue.ToString() == "REGNO_VALIDATE") { is_set_readonly = true; }
-            tbZarlagaVAT_BaiguullagaName.Properties.ReadOnly = !is_set_readonly;
-            tbZarlagaVAT_BaiguullagaRegno.Properties.ReadOnly = !is_set_readonly;
+            Boolean allow_edit = false;
+            if (!NULL.Contains(lueVAT_type.EditValue) && lueVAT_type.EditValue.ToString() == "REGNO_VALIDATE") { allow_edit = true; }
+            tbZarlagaVAT_BaiguullagaName.Properties.ReadOnly = !allow_edit;
+            tbZarlagaVAT_BaiguullagaRegno.Properties.ReadOnly = !allow_edit;
             // Selecting "REGNO_VALIDATE" after load copies the partner regno, if it has at least 7
             // characters, and opens the lookup straight away.
-            if (is_set_readonly && s_from_customer_regno.Length >= 7 && !isLoading)
+            if (allow_edit && s_from_customer_regno.Length >= 7 && !isLoading)
             {
                 tbZarlagaVAT_BaiguullagaRegno.EditValue = s_from_customer_regno;
                 btVatRegNoFind_btnClick(null, null);
@@ -328,16 +328,16 @@ namespace Sto_Move_Torberel
         /// Wired to btAppend. It writes the chosen torberel id and the current is_orlogo onto the
         /// saved header and closes the dialog with OK.
         /// </summary>
-        private void btOpenFullId_btnClick(object sender, EventArgs e)
+        private void btAppend_btnClick(object sender, EventArgs e)
         {
-            FTorberelHead frmSH = new FTorberelHead();
-            frmSH.Conn = Conn;
-            frmSH.this_torberel_id = i_torberel_id;
-            if (frmSH.ShowDialog() == DialogResult.OK)
+            FTorberelHead frmTorberelHead = new FTorberelHead();
+            frmTorberelHead.Conn = Conn;
+            frmTorberelHead.this_torberel_id = i_torberel_id;
+            if (frmTorberelHead.ShowDialog() == DialogResult.OK)
             {
                 SqlCommand cmdSaveFullID = new SqlCommand("UPDATE NormDaliulgaHead SET torberel_id = @torberel_id, is_orlogo = @is_orlogo WHERE full_id = @full_id", Conn);
                 cmdSaveFullID.Parameters.Add("@full_id", SqlDbType.NVarChar, 50).Value = full_id;
-                cmdSaveFullID.Parameters.Add("@torberel_id", SqlDbType.Int).Value = frmSH.tbTorberelID.Value;
+                cmdSaveFullID.Parameters.Add("@torberel_id", SqlDbType.Int).Value = frmTorberelHead.tbTorberelID.Value;
                 cmdSaveFullID.Parameters.Add("@is_orlogo", SqlDbType.Bit).Value = is_orlogo;
                 try
                 {
@@ -354,7 +354,7 @@ namespace Sto_Move_Torberel
                 IsDBChanged = true;
                 this.DialogResult = DialogResult.OK;
             }
-            frmSH.Dispose();
+            frmTorberelHead.Dispose();
         }
 
         /// <summary>
@@ -400,13 +400,13 @@ namespace Sto_Move_Torberel
             else
             {
                 #region Буцаагаад дахин оруулах
-                SqlTransaction transaction2 = Conn.BeginTransaction();
+                SqlTransaction transaction = Conn.BeginTransaction();
                 if (FormPlugin.DefaultSettings.is_OF_DB)
                 {
-                    if (!DELETEEBarimt(transaction2)) { return; }
+                    if (!DELETEEBarimt(transaction)) { return; }
                 }
-                if (!UPDATE_AS_REVERT(transaction2)) { return; }
-                transaction2.Commit();
+                if (!UPDATE_AS_REVERT(transaction)) { return; }
+                transaction.Commit();
                 IsDBChanged = true;
                 is_confirmed = false;
                 this.DialogResult = DialogResult.OK;
@@ -446,8 +446,8 @@ namespace Sto_Move_Torberel
             if (!is_orlogo)
             {
                 // Regno and company name must be both filled or both empty.
-                if ((tbZarlagaVAT_BaiguullagaRegno.Text.ToString().Trim() != String.Empty && tbZarlagaVAT_BaiguullagaName.Text.ToString().Trim() == String.Empty)
-                    || (tbZarlagaVAT_BaiguullagaRegno.Text.ToString().Trim() == String.Empty && tbZarlagaVAT_BaiguullagaName.Text.ToString().Trim() != String.Empty))
+                if ((tbZarlagaVAT_BaiguullagaRegno.Text.Trim() != String.Empty && tbZarlagaVAT_BaiguullagaName.Text.Trim() == String.Empty)
+                    || (tbZarlagaVAT_BaiguullagaRegno.Text.Trim() == String.Empty && tbZarlagaVAT_BaiguullagaName.Text.Trim() != String.Empty))
                 {
                     err += "Байгуллагын нэрийг бөглөнө үү.\n Эсвэл зүүн талд регистрээ дарж хайн олно уу";
                 }
@@ -675,15 +675,15 @@ namespace Sto_Move_Torberel
         /// </summary>
         private Boolean INSERTEBarimt(SqlTransaction transaction)
         {
-            Boolean PCTransaction = false;
+            Boolean uses_caller_transaction = false;
             if (transaction != null)
             {
                 if (transaction.Connection != null)
                 {
-                    PCTransaction = true;
+                    uses_caller_transaction = true;
                 }
             }
-            if (!PCTransaction) { transaction = Conn.BeginTransaction(); }
+            if (!uses_caller_transaction) { transaction = Conn.BeginTransaction(); }
 
             SqlCommand cmdEBarimt = new SqlCommand(string.Empty, Conn);
             cmdEBarimt.Transaction = transaction;
@@ -723,7 +723,7 @@ namespace Sto_Move_Torberel
             }
 
             cmdEBarimt.Dispose();
-            if (!PCTransaction)
+            if (!uses_caller_transaction)
             {
                 transaction.Commit();
             }
@@ -735,15 +735,15 @@ namespace Sto_Move_Torberel
         /// </summary>
         private Boolean DELETEEBarimt(SqlTransaction transaction)
         {
-            Boolean PCTransaction = false;
+            Boolean uses_caller_transaction = false;
             if (transaction != null)
             {
                 if (transaction.Connection != null)
                 {
-                    PCTransaction = true;
+                    uses_caller_transaction = true;
                 }
             }
-            if (!PCTransaction) { transaction = Conn.BeginTransaction(); }
+            if (!uses_caller_transaction) { transaction = Conn.BeginTransaction(); }
 
             SqlCommand cmdEBarimt = new SqlCommand(string.Empty, Conn);
             cmdEBarimt.Transaction = transaction;
@@ -781,7 +781,7 @@ namespace Sto_Move_Torberel
             }
 
             cmdEBarimt.Dispose();
-            if (!PCTransaction)
+            if (!uses_caller_transaction)
             {
                 transaction.Commit();
             }
@@ -883,7 +883,7 @@ namespace Sto_Move_Torberel
             this.btAppend.TabIndex = 79;
             this.btAppend.Text = "Нээлттэй болгох";
             this.btAppend.ToolTip = "Баталгаажуулснаар энэхүү ФИФО-гийн улирлын нөхөн төлбөрийг дахин тооцоолох боломжгүй болно.";
-            this.btAppend.Click += new System.EventHandler(this.btOpenFullId_btnClick);
+            this.btAppend.Click += new System.EventHandler(this.btAppend_btnClick);
             // 
             // btSave
             // 
@@ -1066,7 +1066,7 @@ namespace Sto_Move_Torberel
             this.Name = "FManageMoveHead";
             this.ShowIcon = false;
             this.Text = "VAT зарлагын шинэ баримт";
-            this.Load += new System.EventHandler(this.FManageTorberelHead_Load);
+            this.Load += new System.EventHandler(this.FManageMoveHead_Load);
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
             this.panelControl1.ResumeLayout(false);
             this.panelControl1.PerformLayout();

@@ -35,8 +35,8 @@ namespace Sto_Move_Torberel
 
         string tProductN = "tProductP";
         string prev_sender = String.Empty;
-        bool responsible_check = true , ValueCalc=true;
-        Keys KeyDatas;
+        bool sync_lookups = true , ValueCalc=true;
+        Keys lastKeyCode;
 
         private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraEditors.PanelControl panelControl1;
@@ -100,11 +100,11 @@ namespace Sto_Move_Torberel
 
         private void ManageLine_Load(object sender, EventArgs e)
         {
-            // Every top-level control reports focus changes, so TextBox_Enter can see where focus
+            // Every top-level control reports focus changes, so Control_Enter can see where focus
             // moves after the product fields.
             foreach (object item in Controls)
             {
-                ((Control)item).Enter += new EventHandler(TextBox_Enter);
+                ((Control)item).Enter += new EventHandler(Control_Enter);
             }
             // The tbDistProd button is enabled only when the warehouse flag is_can_respons_client
             // is null or false.
@@ -203,7 +203,7 @@ namespace Sto_Move_Torberel
           
         }
 
-        private void TextBox_Enter(object sender, EventArgs e)
+        private void Control_Enter(object sender, EventArgs e)
         {
             
             // Only in add mode: when focus leaves the product or barcode lookup for another input,
@@ -479,16 +479,16 @@ namespace Sto_Move_Torberel
         /// <summary>
         /// Queries the warehouse for the given barcode or name and shows the resulting messages.
         /// Returns true only when a row is found. A missing product gets a message only when
-        /// sender1 is set.
+        /// productText is set.
         /// </summary>
-        private bool lueProducts_db(string sender1, string sender2)
+        private bool lueProducts_db(string productText, string barcodeText)
         {
             bool bRes = false;
 
             DBRes.AddParam(new SqlParameter("@warehouseID", SqlDbType.Int)).Value = parent_form.WarehouseEdit._choosed_id;
-            if (sender1 != String.Empty)
+            if (productText != String.Empty)
             {
-                DBRes.AddParam(new SqlParameter("@Barcode", SqlDbType.NVarChar, 200)).Value = sender1;
+                DBRes.AddParam(new SqlParameter("@Barcode", SqlDbType.NVarChar, 200)).Value = productText;
             }
             else
             {
@@ -510,43 +510,43 @@ namespace Sto_Move_Torberel
                 DataRow r = ds.Tables["tTmep"].Rows[0];
                 if (!NULL.Contains(r["xdevBarcode_choose_qty_count"]))
                 {
-                    if (sender1 != String.Empty)
+                    if (productText != String.Empty)
                     {
-                        MessageBox.Show(ResourceStrings.bu(-997896901) + sender1 + ResourceStrings.bu(-997896925));
+                        MessageBox.Show(ResourceStrings.bu(-997896901) + productText + ResourceStrings.bu(-997896925));
                     }
-                    if (sender2 != String.Empty)
+                    if (barcodeText != String.Empty)
                     {
-                        MessageBox.Show(ResourceStrings.bu(-997896901) + sender2 + ResourceStrings.bu(-997897070));
+                        MessageBox.Show(ResourceStrings.bu(-997896901) + barcodeText + ResourceStrings.bu(-997897070));
                     }
                 }
 
                 if (!Convert.ToBoolean(r[ResourceStrings.bu(-997897193)]))
                 {
-                    if (sender1 != String.Empty)
+                    if (productText != String.Empty)
                     {
-                        MessageBox.Show(ResourceStrings.bu(-997896901) + sender1 + ResourceStrings.bu(-997897209));
+                        MessageBox.Show(ResourceStrings.bu(-997896901) + productText + ResourceStrings.bu(-997897209));
                     }
-                    if (sender2 != String.Empty)
+                    if (barcodeText != String.Empty)
                     {
-                        MessageBox.Show(ResourceStrings.bu(-997896901) + sender2 + ResourceStrings.bu(-997897354));
+                        MessageBox.Show(ResourceStrings.bu(-997896901) + barcodeText + ResourceStrings.bu(-997897354));
                     }
                 }
             }
-            else if (sender1 != String.Empty)
+            else if (productText != String.Empty)
             {
-                MessageBox.Show(ResourceStrings.bu(-997896901) + sender1 + ResourceStrings.bu(-997897477));
+                MessageBox.Show(ResourceStrings.bu(-997896901) + productText + ResourceStrings.bu(-997897477));
             }
             return bRes;
         }
 
         private void lueProducts_EditValueChanged(object sender, EventArgs e)
         {
-            // responsible_check is cleared around the assignment below, so the barcode lookup's
+            // sync_lookups is cleared around the assignment below, so the barcode lookup's
             // change event returns early instead of echoing the id back here.
-            if (!responsible_check) { return; }
-            responsible_check = false;
+            if (!sync_lookups) { return; }
+            sync_lookups = false;
             lueBarCode._choosed_id = lueProducts._choosed_id;
-            responsible_check = true;
+            sync_lookups = true;
             if (recordId == -1)
             {
                 setProductInfo();
@@ -557,10 +557,10 @@ namespace Sto_Move_Torberel
         {
             // Mirror of the product handler. The two lookups stay on the same product id without
             // an event loop.
-            if (!responsible_check) { return; }
-            responsible_check = false;
+            if (!sync_lookups) { return; }
+            sync_lookups = false;
             lueProducts._choosed_id = lueBarCode._choosed_id;
-            responsible_check = true;
+            sync_lookups = true;
             if (recordId == -1)
             {
                 setProductInfo();
@@ -568,16 +568,16 @@ namespace Sto_Move_Torberel
 
         }
 
-        private void ManageMove_z_KeyDown(object sender, KeyEventArgs e)
+        private void tbDistName_KeyDown(object sender, KeyEventArgs e)
         {
             // Enter in tbDistName runs the lot lookup. Every key is remembered so the KeyPress
             // handler can see which physical key produced the character.
             if (e.KeyCode == Keys.Return)
             {
-                KeyDatas = Keys.Return;
+                lastKeyCode = Keys.Return;
                 btnSelectLots_Click(null, null);
             }
-            else KeyDatas = e.KeyCode;
+            else lastKeyCode = e.KeyCode;
         }
 
         private void lueProducts_Enter(object sender, EventArgs e)
@@ -668,10 +668,9 @@ namespace Sto_Move_Torberel
                 FAddBarcode fBarcode = new FAddBarcode();
                 fBarcode.Conn = Conn;
                 fBarcode.tbBarcode.Text = barcode;
-                DataTable products = new DataTable();
                 // The barcode dialog gets a copy of the product table, so its lookups cannot
                 // change this form's list.
-                products = lueProducts.ds.Tables[0].Copy();
+                DataTable products = lueProducts.ds.Tables[0].Copy();
                 fBarcode.lueProductCode.Properties.DataSource = products;
                 fBarcode.lueProductName.Properties.DataSource = products;
                 if (fBarcode.ShowDialog() == DialogResult.OK)
@@ -1041,9 +1040,9 @@ namespace Sto_Move_Torberel
         {
             // Maps the top-row digit keys to the plain digit characters, whatever character the
             // keyboard layout or Shift would otherwise give. This keeps scanned codes numeric.
-            if (KeyDatas >= Keys.D0 && KeyDatas <= Keys.D9)
+            if (lastKeyCode >= Keys.D0 && lastKeyCode <= Keys.D9)
             {
-                switch (KeyDatas)
+                switch (lastKeyCode)
                 {
                     case Keys.D0:
                         e.KeyChar = '0';
@@ -1114,7 +1113,7 @@ namespace Sto_Move_Torberel
         {
             if (keyData == Keys.F4)
             {
-                tbQty_ButtonClick(null, null);
+                btnQtyCalc_Click(null, null);
             }
             return base.ProcessCmdKey(ref msg, keyData);
         }
@@ -1122,7 +1121,7 @@ namespace Sto_Move_Torberel
         /// <summary>
         /// The calculator's result replaces the quantity only when it closes with OK.
         /// </summary>
-        private void tbQty_ButtonClick(object sender, EventArgs e)
+        private void btnQtyCalc_Click(object sender, EventArgs e)
         {
             FQtyCalc f = new FQtyCalc();
 
@@ -1431,7 +1430,7 @@ namespace Sto_Move_Torberel
             this.tbDistName.Name = "tbDistName";
             this.tbDistName.Size = new System.Drawing.Size(202, 20);
             this.tbDistName.TabIndex = 0;
-            this.tbDistName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.ManageMove_z_KeyDown);
+            this.tbDistName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tbDistName_KeyDown);
             this.tbDistName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.tbDistName_KeyPress);
             // 
             // groupBox1
@@ -1720,7 +1719,7 @@ namespace Sto_Move_Torberel
             this.btnQtyCalc.TabIndex = 99;
             this.btnQtyCalc.Text = ResourceStrings.bu(-997871271);
             this.btnQtyCalc.ToolTip = ResourceStrings.bu(-997871296);
-            this.btnQtyCalc.Click += new System.EventHandler(this.tbQty_ButtonClick);
+            this.btnQtyCalc.Click += new System.EventHandler(this.btnQtyCalc_Click);
             // 
             // btnSeries
             // 
