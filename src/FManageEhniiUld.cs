@@ -25,7 +25,7 @@ namespace Sto_Move_Torberel
         private SimpleButton btnSave;
         private LookUpEdit lue_Npos;
         private LabelControl lblName;
-        private CalcEdit te_Card_Codee;
+        private CalcEdit calcAmount;
         private LabelControl lblAmount;
         public _btnEdit bteWarehouse;
         private LabelControl lblWarehouse;
@@ -42,12 +42,12 @@ namespace Sto_Move_Torberel
             btnClose.Image = (System.Drawing.Image)_static.rm.GetObject("btnClose.Image");
         }
 
-        private void FManageChetHuvvaari_topmost()
+        private void FManageEhniiUld_topmost()
         {
             this.TopMost = false;
         }
 
-        private void FManageChetHuvvaari_Load(object sender, EventArgs e)
+        private void FManageEhniiUld_Load(object sender, EventArgs e)
         {
             // The item list holds every active item, in add and edit mode alike.
             DBRes.Fill(DS, "SELECT * FROM Cha_Uldegdel_Niluuleh_Garah WHERE IsActive=1", "dt");
@@ -57,7 +57,7 @@ namespace Sto_Move_Torberel
             bteWarehouse._sSQL = "SELECT * FROM Ware WHERE Report_Name IS NULL AND IsActive = 1";
             bteWarehouse._sViewValue = "NAME_NO";
 
-            bteWarehouse._topmost += new _btnEdit.topmost(FManageChetHuvvaari_topmost);
+            bteWarehouse._topmost += new _btnEdit.topmost(FManageEhniiUld_topmost);
 
             if (RecordId == -1)
             {
@@ -75,7 +75,7 @@ namespace Sto_Move_Torberel
                 DataRow row = DS.Tables["dt2"].Rows[0];
 
                 lue_Npos.EditValue = row["Nari_Id"];
-                te_Card_Codee.EditValue = row["Urtug"];
+                calcAmount.EditValue = row["Urtug"];
                 // Convert.ToInt32 throws if Ware_Id is DBNull. That is unlike Nari_Id and Urtug,
                 // whose raw values go straight into the editors.
                 bteWarehouse._choosed_id = Convert.ToInt32(row["Ware_Id"]);
@@ -99,7 +99,7 @@ namespace Sto_Move_Torberel
             }
 
             // A zero amount counts as empty, so an opening balance of 0 can never be saved.
-            if (NULL.Contains(te_Card_Codee.EditValue) || te_Card_Codee.Value == 0)
+            if (NULL.Contains(calcAmount.EditValue) || calcAmount.Value == 0)
             {
                 sErr += "Урттуг талбар заавал бөглөнө үү!\n";
             }
@@ -126,7 +126,7 @@ namespace Sto_Move_Torberel
                 Command.Parameters.Add("@Id", SqlDbType.Int).Value = RecordId;
             }
             Command.Parameters.Add("@Nari_Id", SqlDbType.Int).Value = lue_Npos.EditValue;
-            Command.Parameters.Add("@Urtug", SqlDbType.Decimal).Value = te_Card_Codee.EditValue;
+            Command.Parameters.Add("@Urtug", SqlDbType.Decimal).Value = calcAmount.EditValue;
             Command.Parameters.Add("@User_Id", SqlDbType.Int).Value = UserID;
             Command.Parameters.Add("@Ware_Id", SqlDbType.Int).Value = bteWarehouse._choosed_id;
 
@@ -157,7 +157,7 @@ namespace Sto_Move_Torberel
             this.DialogResult = DialogResult.OK;
         }
 
-        private void lue_Npos_Card_Turl_ButtonClick(object sender, ButtonPressedEventArgs e)
+        private void lue_Npos_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
             if (e.Button.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)
             {
@@ -171,32 +171,31 @@ namespace Sto_Move_Torberel
                 catch
                 {
                 }
-                object[] args = new object[2] { id, UserID };
-                object[] Var = ShowModule("FManageNariinSoronzon", args).resultList;
+                object[] result = ShowModule("FManageNariinSoronzon", new object[2] { id, UserID }).resultList;
 
-                if (Var != null)
+                if (result != null)
                 {
                     // resultList is expected as [selected item id, list-changed flag]. The list is
                     // reloaded before the selection is set, so a newly created item is already in
                     // the DataSource when it is chosen.
-                    if (Var.Length > 1)
+                    if (result.Length > 1)
                     {
-                        if (!NULL.Contains(Var[1]))
+                        if (!NULL.Contains(result[1]))
                         {
-                            if (Convert.ToBoolean(Var[1]))
+                            if (Convert.ToBoolean(result[1]))
                             {
                                 DBRes.Fill(DS, "SELECT * FROM Cha_Uldegdel_Niluuleh_Garah WHERE Id=" + RecordId.ToString() + " AND IsActive=1", "dt");
                                 lue_Npos.Properties.DataSource = DS.Tables["dt"];
                             }
                         }
 
-                        if (!NULL.Contains(Var[0]))
+                        if (!NULL.Contains(result[0]))
                         {
                             // An id of 0 or below means nothing was chosen, and the current
                             // selection is kept.
-                            if (Convert.ToInt32(Var[0]) > 0)
+                            if (Convert.ToInt32(result[0]) > 0)
                             {
-                                lue_Npos.EditValue = Convert.ToInt32(Var[0]);
+                                lue_Npos.EditValue = Convert.ToInt32(result[0]);
                             }
                         }
                     }
@@ -231,14 +230,14 @@ namespace Sto_Move_Torberel
             this.btnSave = new SimpleButton();
             this.lue_Npos = new LookUpEdit();
             this.lblName = new LabelControl();
-            this.te_Card_Codee = new CalcEdit();
+            this.calcAmount = new CalcEdit();
             this.lblAmount = new LabelControl();
             this.bteWarehouse = new _btnEdit();
             this.lblWarehouse = new LabelControl();
             ((ISupportInitialize)this.panelButtons).BeginInit();
             this.panelButtons.SuspendLayout();
             ((ISupportInitialize)this.lue_Npos.Properties).BeginInit();
-            ((ISupportInitialize)this.te_Card_Codee.Properties).BeginInit();
+            ((ISupportInitialize)this.calcAmount.Properties).BeginInit();
             ((ISupportInitialize)this.bteWarehouse.Properties).BeginInit();
             this.SuspendLayout();
             // 
@@ -292,7 +291,7 @@ namespace Sto_Move_Torberel
             this.lue_Npos.Properties.ValueMember = ResourceStrings.Get(-997907598);
             this.lue_Npos.Size = new Size(194, 20);
             this.lue_Npos.TabIndex = 1;
-            this.lue_Npos.ButtonClick += new ButtonPressedEventHandler(this.lue_Npos_Card_Turl_ButtonClick);
+            this.lue_Npos.ButtonClick += new ButtonPressedEventHandler(this.lue_Npos_ButtonClick);
             // 
             // lblName
             // 
@@ -302,18 +301,18 @@ namespace Sto_Move_Torberel
             this.lblName.TabIndex = 30;
             this.lblName.Text = ResourceStrings.Get(-997887102);
             // 
-            // te_Card_Codee
+            // calcAmount
             // 
-            this.te_Card_Codee.Location = new Point(173, 70);
-            this.te_Card_Codee.Name = ResourceStrings.Get(-997913553);
-            this.te_Card_Codee.Properties.DisplayFormat.FormatString = ResourceStrings.Get(-997912484);
-            this.te_Card_Codee.Properties.DisplayFormat.FormatType = FormatType.Numeric;
-            this.te_Card_Codee.Properties.EditFormat.FormatString = ResourceStrings.Get(-997912484);
-            this.te_Card_Codee.Properties.EditFormat.FormatType = FormatType.Numeric;
-            this.te_Card_Codee.Properties.Mask.EditMask = ResourceStrings.Get(-997912484);
-            this.te_Card_Codee.Properties.ShowDropDown = ShowDropDown.Never;
-            this.te_Card_Codee.Size = new Size(145, 20);
-            this.te_Card_Codee.TabIndex = 2;
+            this.calcAmount.Location = new Point(173, 70);
+            this.calcAmount.Name = ResourceStrings.Get(-997913553);
+            this.calcAmount.Properties.DisplayFormat.FormatString = ResourceStrings.Get(-997912484);
+            this.calcAmount.Properties.DisplayFormat.FormatType = FormatType.Numeric;
+            this.calcAmount.Properties.EditFormat.FormatString = ResourceStrings.Get(-997912484);
+            this.calcAmount.Properties.EditFormat.FormatType = FormatType.Numeric;
+            this.calcAmount.Properties.Mask.EditMask = ResourceStrings.Get(-997912484);
+            this.calcAmount.Properties.ShowDropDown = ShowDropDown.Never;
+            this.calcAmount.Size = new Size(145, 20);
+            this.calcAmount.TabIndex = 2;
             // 
             // lblAmount
             // 
@@ -361,7 +360,7 @@ namespace Sto_Move_Torberel
             this.Controls.Add(this.bteWarehouse);
             this.Controls.Add(this.lblWarehouse);
             this.Controls.Add(this.lblAmount);
-            this.Controls.Add(this.te_Card_Codee);
+            this.Controls.Add(this.calcAmount);
             this.Controls.Add(this.lue_Npos);
             this.Controls.Add(this.lblName);
             this.Controls.Add(this.panelButtons);
@@ -371,11 +370,11 @@ namespace Sto_Move_Torberel
             this.Name = ResourceStrings.Get(-997887191);
             this.ShowIcon = false;
             this.StartPosition = FormStartPosition.CenterParent;
-            this.Load += new EventHandler(this.FManageChetHuvvaari_Load);
+            this.Load += new EventHandler(this.FManageEhniiUld_Load);
             ((ISupportInitialize)this.panelButtons).EndInit();
             this.panelButtons.ResumeLayout(false);
             ((ISupportInitialize)this.lue_Npos.Properties).EndInit();
-            ((ISupportInitialize)this.te_Card_Codee.Properties).EndInit();
+            ((ISupportInitialize)this.calcAmount.Properties).EndInit();
             ((ISupportInitialize)this.bteWarehouse.Properties).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

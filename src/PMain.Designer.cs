@@ -161,7 +161,7 @@ namespace Sto_Move_Torberel
             monthlyBalanceColumn = new GridColumn();
             monthlySettManColumn = new GridColumn();
             dailyPage = new XtraTabPage();
-            printableGrid = new GridControl();
+            dailyGrid = new GridControl();
             dailyView = new GridView();
             dailyDateColumn = new GridColumn();
             dailySpecNoColumn = new GridColumn();
@@ -239,7 +239,7 @@ namespace Sto_Move_Torberel
             ((System.ComponentModel.ISupportInitialize) monthlyGrid).BeginInit();
             ((System.ComponentModel.ISupportInitialize) monthlyView).BeginInit();
             dailyPage.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize) printableGrid).BeginInit();
+            ((System.ComponentModel.ISupportInitialize) dailyGrid).BeginInit();
             ((System.ComponentModel.ISupportInitialize) dailyView).BeginInit();
             issuedPage.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize) dataGrid).BeginInit();
@@ -2036,21 +2036,21 @@ namespace Sto_Move_Torberel
             // 
             // dailyPage
             // 
-            dailyPage.Controls.Add(printableGrid);
+            dailyPage.Controls.Add(dailyGrid);
             dailyPage.Name = "yt";
             dailyPage.Size = new System.Drawing.Size(930, 536);
             dailyPage.Text = "Тухайн өдрөөр";
             // 
-            // printableGrid
+            // dailyGrid
             // 
-            printableGrid.Dock = DockStyle.Fill;
-            printableGrid.Location = new System.Drawing.Point(0, 0);
-            printableGrid.MainView = dailyView;
-            printableGrid.MenuManager = distributionBarManager;
-            printableGrid.Name = "yv";
-            printableGrid.Size = new System.Drawing.Size(930, 536);
-            printableGrid.TabIndex = 10;
-            printableGrid.ViewCollection.AddRange(new BaseView[]
+            dailyGrid.Dock = DockStyle.Fill;
+            dailyGrid.Location = new System.Drawing.Point(0, 0);
+            dailyGrid.MainView = dailyView;
+            dailyGrid.MenuManager = distributionBarManager;
+            dailyGrid.Name = "yv";
+            dailyGrid.Size = new System.Drawing.Size(930, 536);
+            dailyGrid.TabIndex = 10;
+            dailyGrid.ViewCollection.AddRange(new BaseView[]
             {
                 dailyView
             });
@@ -2068,7 +2068,7 @@ namespace Sto_Move_Torberel
                 dailyWeightColumn, dailyAmountColumn, dailyOtherDiscountColumn, dailyBalanceColumn,
                 dailySettManColumn
             });
-            dailyView.GridControl = printableGrid;
+            dailyView.GridControl = dailyGrid;
             dailyView.Name = "yw";
             dailyView.OptionsBehavior.Editable = false;
             dailyView.OptionsMenu.EnableColumnMenu = false;
@@ -2738,7 +2738,7 @@ namespace Sto_Move_Torberel
             ((System.ComponentModel.ISupportInitialize) monthlyGrid).EndInit();
             ((System.ComponentModel.ISupportInitialize) monthlyView).EndInit();
             dailyPage.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize) printableGrid).EndInit();
+            ((System.ComponentModel.ISupportInitialize) dailyGrid).EndInit();
             ((System.ComponentModel.ISupportInitialize) dailyView).EndInit();
             issuedPage.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize) dataGrid).EndInit();

@@ -18,7 +18,7 @@ namespace Sto_Move_Torberel
     {
         private void PrintGrid(object sender, ItemClickEventArgs e)
         {
-            FormPlugin.ShowPrint(printableGrid, "Эренхий жагсаалт");
+            FormPlugin.ShowPrint(dailyGrid, "Эренхий жагсаалт");
         }
         
         private void RefreshAll(object sender, ItemClickEventArgs e)
@@ -234,7 +234,7 @@ namespace Sto_Move_Torberel
                 DBRes.AddParam(new SqlParameter("@BegDate", SqlDbType.DateTime)).Value = printedStart;
                 DBRes.AddParam(new SqlParameter("@EndDate", SqlDbType.DateTime)).Value = printedEnd;
                 DBRes.Fill(dataSet, "Sp_Get_Sto_Tugeelt_Printed", "Daily");
-                printableGrid.DataSource = dataSet.Tables["Daily"];
+                dailyGrid.DataSource = dataSet.Tables["Daily"];
             }
             finally
             {
@@ -357,7 +357,7 @@ namespace Sto_Move_Torberel
 
         private GridControl PrintedGrid()
         {
-            return printedTabControl.SelectedTabPage == monthlyPage ? monthlyGrid : printableGrid;
+            return printedTabControl.SelectedTabPage == monthlyPage ? monthlyGrid : dailyGrid;
         }
 
         private void PrintedExcelItemClick(object sender, ItemClickEventArgs e)

@@ -141,7 +141,7 @@ namespace Sto_Move_Torberel
         private XtraTabControl printedTabControl;
         private XtraTabPage dailyPage;
         private XtraTabPage monthlyPage;
-        private GridControl printableGrid;
+        private GridControl dailyGrid;
         private GridView dailyView;
         private GridColumn dailyDateColumn;
         private GridColumn dailyStatusColumn;
@@ -257,8 +257,9 @@ namespace Sto_Move_Torberel
             takeMenuItem.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901122));
             excelMenuItem.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901089));
 
-            // The buttons follow the same pairing: issuedSaveButton, 3 and 2 match saveButton, 5
-            // and 6. xmlButton has a key not used anywhere else in this constructor.
+            // The buttons follow the same pairing: issuedSaveButton, issuedRefreshButton and
+            // issuedTakeButton match saveButton, refreshButton and takeButton. xmlButton has a key
+            // not used anywhere else in this constructor.
             issuedSaveButton.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901109));
             issuedRefreshButton.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901135));
             issuedTakeButton.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901122));

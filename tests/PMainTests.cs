@@ -185,7 +185,7 @@ namespace Sto_Move_Torberel.Tests
                     items.FocusedRowHandle = Enumerable.Range(0, items.RowCount).First(i => (string)items.GetDataRow(i)["NAME_NO"] == item);
                     Field<SimpleButton>(m, "btnOk").PerformClick();
                 });
-                Field<CalcEdit>(f, "te_Card_Codee").EditValue = amount;
+                Field<CalcEdit>(f, "calcAmount").EditValue = amount;
                 Field<SimpleButton>(f, "btnSave").PerformClick();
             };
         }
