@@ -78,14 +78,14 @@ namespace Sto_Move_Torberel
                 QRCode.SizeF = new System.Drawing.SizeF(80F, 80F);
                 QRCode.Sizing = DevExpress.XtraPrinting.ImageSizeMode.Squeeze;
                 ReportHeader.Band.Controls.Add(QRCode);
-                CheckQRCode(Parameters["qrdata_param"].Value.ToString());
+                DrawQRCode(Parameters["qrdata_param"].Value.ToString());
             }
             else
                 if (QRCode != null && !QRCode.IsDisposed) { QRCode.Dispose(); }
 
         }
 
-        private void CheckQRCode(string data_str)
+        private void DrawQRCode(string data_str)
         {
             ZXing.BarcodeWriter qr = new ZXing.BarcodeWriter();
             qr.Format = ZXing.BarcodeFormat.QR_CODE;
