@@ -18,18 +18,18 @@ namespace Sto_Move_Torberel
         {
             this.topPanel = new DevExpress.XtraEditors.PanelControl();
             this.btnPrintPreview = new DevExpress.XtraEditors.SimpleButton();
-            this.btnRefresh = new DevExpress.XtraEditors.SimpleButton();
-            this.btnSearch = new DevExpress.XtraEditors.SimpleButton();
+            this.btnClose = new DevExpress.XtraEditors.SimpleButton();
+            this.btnSave = new DevExpress.XtraEditors.SimpleButton();
             this.tabDetails = new DevExpress.XtraTab.XtraTabControl();
             this.pageNotes = new DevExpress.XtraTab.XtraTabPage();
             this.panelMovesHeader = new DevExpress.XtraEditors.PanelControl();
             this.panelMovesBody = new DevExpress.XtraEditors.PanelControl();
             this.tabLinesZarlaga = new DevExpress.XtraTab.XtraTabControl();
             this.pageLinesOrlogo = new DevExpress.XtraTab.XtraTabPage();
-            this.allLinesGrid = new DevExpress.XtraGrid.GridControl();
-            this.menuOrlogoGrid = new System.Windows.Forms.ContextMenuStrip();
-            this.menuItemOrlogoCopy = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuItemOrlogoDelete = new System.Windows.Forms.ToolStripMenuItem();
+            this.gridZarlaga = new DevExpress.XtraGrid.GridControl();
+            this.menuZarlagaLines = new System.Windows.Forms.ContextMenuStrip();
+            this.menuItemZarlagaLineEdit = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuItemZarlagaLineDelete = new System.Windows.Forms.ToolStripMenuItem();
             this.gvGridLines_z = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
             this.bandOrlogo01 = new DevExpress.XtraGrid.Views.BandedGrid.GridBand();
             this.colZarlaga01 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
@@ -70,9 +70,9 @@ namespace Sto_Move_Torberel
             this.dockControlFloat = new DevExpress.XtraBars.BarDockControl();
             this.pageOrlogo = new DevExpress.XtraTab.XtraTabPage();
             this.gridOrlogo = new DevExpress.XtraGrid.GridControl();
-            this.menuZarlagaGrid = new System.Windows.Forms.ContextMenuStrip();
-            this.menuItemZarlagaCopy = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuItemZarlagaDelete = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuOrlogoLines = new System.Windows.Forms.ContextMenuStrip();
+            this.menuItemOrlogoLineEdit = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuItemOrlogoLineDelete = new System.Windows.Forms.ToolStripMenuItem();
             this.gvGridLines_o = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridView();
             this.colOrlogo01 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.colOrlogo02 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
@@ -91,7 +91,7 @@ namespace Sto_Move_Torberel
             this.colOrlogo15 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.colOrlogo16 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.panelLinesZ = new System.Windows.Forms.Panel();
-            this.lookupPartner = new DevExpress.XtraEditors.LookUpEdit();
+            this.lueHasVAT_zarlaga = new DevExpress.XtraEditors.LookUpEdit();
             this.txtPartnerCode = new DevExpress.XtraEditors.TextEdit();
             this.lblPartnerLookup = new DevExpress.XtraEditors.LabelControl();
             this.txtPartnerName = new DevExpress.XtraEditors.TextEdit();
@@ -127,12 +127,12 @@ namespace Sto_Move_Torberel
             this.colLinesAllZ16 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.splitterLinesZ = new System.Windows.Forms.Splitter();
             this.panelLinesZGrid = new System.Windows.Forms.Panel();
-            this.gridLinesZarlaga = new DevExpress.XtraGrid.GridControl();
-            this.menuLinesOrlogo = new System.Windows.Forms.ContextMenuStrip();
-            this.menuItemPrintZ = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuItemLinesCopy = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuItemLinesZDelete = new System.Windows.Forms.ToolStripMenuItem();
-            this.viewLinesZarlaga = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gridMovesZarlaga = new DevExpress.XtraGrid.GridControl();
+            this.menuZarlagaMoves = new System.Windows.Forms.ContextMenuStrip();
+            this.menuItemZarlagaMoveEdit = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuItemZarlagaMovePrint = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuItemZarlagaResult = new System.Windows.Forms.ToolStripMenuItem();
+            this.viewMovesZarlaga = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colLinesZarlaga01 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colLinesZarlaga02 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colLinesZarlaga03 = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -140,10 +140,10 @@ namespace Sto_Move_Torberel
             this.colSummary03 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colSummary04 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.panelLinesZButtons = new System.Windows.Forms.Panel();
-            this.btnPrintLines = new DevExpress.XtraEditors.SimpleButton();
-            this.btnLinesZAdd = new DevExpress.XtraEditors.SimpleButton();
+            this.btnMoveZPrint = new DevExpress.XtraEditors.SimpleButton();
+            this.btnMoveZEdit = new DevExpress.XtraEditors.SimpleButton();
             this.lblLinesZ = new DevExpress.XtraEditors.LabelControl();
-            this.btnLinesZDelete = new DevExpress.XtraEditors.SimpleButton();
+            this.btnMoveZDelete = new DevExpress.XtraEditors.SimpleButton();
             this.btnMoveZAdd = new DevExpress.XtraEditors.SimpleButton();
             this.splitterMain = new System.Windows.Forms.Splitter();
             this.panelLines = new DevExpress.XtraEditors.PanelControl();
@@ -169,21 +169,21 @@ namespace Sto_Move_Torberel
             this.colLinesAllOrlogo16 = new DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn();
             this.splitterLines = new System.Windows.Forms.Splitter();
             this.panelLinesGrid = new System.Windows.Forms.Panel();
-            this.gridLinesOrlogo = new DevExpress.XtraGrid.GridControl();
-            this.menuLinesZarlaga = new System.Windows.Forms.ContextMenuStrip();
-            this.menuItemPrint = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuItemLinesZCopy = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuItemLinesZPrint = new System.Windows.Forms.ToolStripMenuItem();
+            this.gridMovesOrlogo = new DevExpress.XtraGrid.GridControl();
+            this.menuOrlogoMoves = new System.Windows.Forms.ContextMenuStrip();
+            this.menuItemOrlogoMoveEdit = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuItemOrlogoMovePrint = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuItemOrlogoDetails = new System.Windows.Forms.ToolStripMenuItem();
             this.movesView = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colLinesOrlogo01 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colLinesOrlogo02 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colLinesOrlogo03 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colSummary02 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.panelLinesButtons = new System.Windows.Forms.Panel();
-            this.btnPrintLinesZ = new DevExpress.XtraEditors.SimpleButton();
-            this.btnLineAdd = new DevExpress.XtraEditors.SimpleButton();
+            this.btnMovePrint = new DevExpress.XtraEditors.SimpleButton();
+            this.btnMoveEdit = new DevExpress.XtraEditors.SimpleButton();
             this.lblLines = new DevExpress.XtraEditors.LabelControl();
-            this.btnLineDelete = new DevExpress.XtraEditors.SimpleButton();
+            this.btnMoveDelete = new DevExpress.XtraEditors.SimpleButton();
             this.btnMoveAdd = new DevExpress.XtraEditors.SimpleButton();
             this.panelDetail = new System.Windows.Forms.Panel();
             this.lblDate = new DevExpress.XtraEditors.LabelControl();
@@ -229,8 +229,8 @@ namespace Sto_Move_Torberel
             ((System.ComponentModel.ISupportInitialize)(this.tabLinesZarlaga)).BeginInit();
             this.tabLinesZarlaga.SuspendLayout();
             this.pageLinesOrlogo.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.allLinesGrid)).BeginInit();
-            this.menuOrlogoGrid.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gridZarlaga)).BeginInit();
+            this.menuZarlagaLines.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gvGridLines_z)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManagerLines)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.repDateOrlogo)).BeginInit();
@@ -238,19 +238,19 @@ namespace Sto_Move_Torberel
             ((System.ComponentModel.ISupportInitialize)(this.repHasVAT_orlogo)).BeginInit();
             this.pageOrlogo.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridOrlogo)).BeginInit();
-            this.menuZarlagaGrid.SuspendLayout();
+            this.menuOrlogoLines.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gvGridLines_o)).BeginInit();
             this.panelLinesZ.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.lookupPartner.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lueHasVAT_zarlaga.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtPartnerCode.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtPartnerName.Properties)).BeginInit();
             this.pageLinesZarlaga.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.allZarlagaGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvGridLinesAll_z)).BeginInit();
             this.panelLinesZGrid.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.gridLinesZarlaga)).BeginInit();
-            this.menuLinesOrlogo.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.viewLinesZarlaga)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridMovesZarlaga)).BeginInit();
+            this.menuZarlagaMoves.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.viewMovesZarlaga)).BeginInit();
             this.panelLinesZButtons.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.panelLines)).BeginInit();
             this.panelLines.SuspendLayout();
@@ -260,8 +260,8 @@ namespace Sto_Move_Torberel
             ((System.ComponentModel.ISupportInitialize)(this.allOrlogoGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvGridLinesAll_o)).BeginInit();
             this.panelLinesGrid.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.gridLinesOrlogo)).BeginInit();
-            this.menuLinesZarlaga.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gridMovesOrlogo)).BeginInit();
+            this.menuOrlogoMoves.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.movesView)).BeginInit();
             this.panelLinesButtons.SuspendLayout();
             this.panelDetail.SuspendLayout();
@@ -282,8 +282,8 @@ namespace Sto_Move_Torberel
             // 
             this.topPanel.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.topPanel.Controls.Add(this.btnPrintPreview);
-            this.topPanel.Controls.Add(this.btnRefresh);
-            this.topPanel.Controls.Add(this.btnSearch);
+            this.topPanel.Controls.Add(this.btnClose);
+            this.topPanel.Controls.Add(this.btnSave);
             this.topPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.topPanel.Location = new System.Drawing.Point(0, 607);
             this.topPanel.Name = "topPanel";
@@ -300,25 +300,25 @@ namespace Sto_Move_Torberel
             this.btnPrintPreview.Text = "Баримт цувралын тохиргоо";
             this.btnPrintPreview.Click += new System.EventHandler(PrintDifferenceReport);
             // 
-            // btnRefresh
+            // btnClose
             // 
-            this.btnRefresh.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnRefresh.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnRefresh.Location = new System.Drawing.Point(887, 9);
-            this.btnRefresh.Name = "btnRefresh";
-            this.btnRefresh.Size = new System.Drawing.Size(91, 23);
-            this.btnRefresh.TabIndex = 3;
-            this.btnRefresh.Text = "Хаах(Esc)";
+            this.btnClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnClose.Location = new System.Drawing.Point(887, 9);
+            this.btnClose.Name = "btnRefresh";
+            this.btnClose.Size = new System.Drawing.Size(91, 23);
+            this.btnClose.TabIndex = 3;
+            this.btnClose.Text = "Хаах(Esc)";
             // 
-            // btnSearch
+            // btnSave
             // 
-            this.btnSearch.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnSearch.Location = new System.Drawing.Point(790, 9);
-            this.btnSearch.Name = "btnSearch";
-            this.btnSearch.Size = new System.Drawing.Size(91, 23);
-            this.btnSearch.TabIndex = 2;
-            this.btnSearch.Text = "Хэвлэх(F2)";
-            this.btnSearch.Click += new System.EventHandler(SaveDocument);
+            this.btnSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnSave.Location = new System.Drawing.Point(790, 9);
+            this.btnSave.Name = "btnSearch";
+            this.btnSave.Size = new System.Drawing.Size(91, 23);
+            this.btnSave.TabIndex = 2;
+            this.btnSave.Text = "Хэвлэх(F2)";
+            this.btnSave.Click += new System.EventHandler(SaveDocument);
             // 
             // tabDetails
             // 
@@ -379,7 +379,7 @@ namespace Sto_Move_Torberel
             // 
             // pageLinesOrlogo
             // 
-            this.pageLinesOrlogo.Controls.Add(this.allLinesGrid);
+            this.pageLinesOrlogo.Controls.Add(this.gridZarlaga);
             this.pageLinesOrlogo.Controls.Add(this.panelLinesZ);
             this.pageLinesOrlogo.Controls.Add(this.dockControlLeft);
             this.pageLinesOrlogo.Controls.Add(this.dockControlSide);
@@ -389,41 +389,41 @@ namespace Sto_Move_Torberel
             this.pageLinesOrlogo.Size = new System.Drawing.Size(615, 230);
             this.pageLinesOrlogo.Text = "Агуулахын үлдэгдэл";
             // 
-            // allLinesGrid
+            // gridZarlaga
             // 
-            this.allLinesGrid.ContextMenuStrip = this.menuOrlogoGrid;
-            this.allLinesGrid.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.allLinesGrid.Location = new System.Drawing.Point(0, 22);
-            this.allLinesGrid.MainView = this.gvGridLines_z;
-            this.allLinesGrid.MenuManager = this.barManagerLines;
-            this.allLinesGrid.Name = "allLinesGrid";
-            this.allLinesGrid.Size = new System.Drawing.Size(615, 180);
-            this.allLinesGrid.TabIndex = 13;
-            this.allLinesGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridZarlaga.ContextMenuStrip = this.menuZarlagaLines;
+            this.gridZarlaga.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridZarlaga.Location = new System.Drawing.Point(0, 22);
+            this.gridZarlaga.MainView = this.gvGridLines_z;
+            this.gridZarlaga.MenuManager = this.barManagerLines;
+            this.gridZarlaga.Name = "allLinesGrid";
+            this.gridZarlaga.Size = new System.Drawing.Size(615, 180);
+            this.gridZarlaga.TabIndex = 13;
+            this.gridZarlaga.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gvGridLines_z});
-            this.allLinesGrid.MouseDoubleClick += EditZarlagaLineOnMouse;
+            this.gridZarlaga.MouseDoubleClick += EditZarlagaLineOnMouse;
             // 
-            // menuOrlogoGrid
+            // menuZarlagaLines
             // 
-            this.menuOrlogoGrid.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.menuItemOrlogoCopy,
-            this.menuItemOrlogoDelete});
-            this.menuOrlogoGrid.Name = "contextMenuStrip1";
-            this.menuOrlogoGrid.Size = new System.Drawing.Size(110, 48);
+            this.menuZarlagaLines.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menuItemZarlagaLineEdit,
+            this.menuItemZarlagaLineDelete});
+            this.menuZarlagaLines.Name = "contextMenuStrip1";
+            this.menuZarlagaLines.Size = new System.Drawing.Size(110, 48);
             // 
-            // menuItemOrlogoCopy
+            // menuItemZarlagaLineEdit
             // 
-            this.menuItemOrlogoCopy.Name = "menuItemOrlogoCopy";
-            this.menuItemOrlogoCopy.Size = new System.Drawing.Size(109, 22);
-            this.menuItemOrlogoCopy.Text = "Боловсруулах";
-            this.menuItemOrlogoCopy.Click += new System.EventHandler(EditZarlagaLineClick);
+            this.menuItemZarlagaLineEdit.Name = "menuItemOrlogoCopy";
+            this.menuItemZarlagaLineEdit.Size = new System.Drawing.Size(109, 22);
+            this.menuItemZarlagaLineEdit.Text = "Боловсруулах";
+            this.menuItemZarlagaLineEdit.Click += new System.EventHandler(EditZarlagaLineClick);
             // 
-            // menuItemOrlogoDelete
+            // menuItemZarlagaLineDelete
             // 
-            this.menuItemOrlogoDelete.Name = "menuItemOrlogoDelete";
-            this.menuItemOrlogoDelete.Size = new System.Drawing.Size(109, 22);
-            this.menuItemOrlogoDelete.Text = "Хэвлэх";
-            this.menuItemOrlogoDelete.Click += new System.EventHandler(DeleteZarlagaLineClick);
+            this.menuItemZarlagaLineDelete.Name = "menuItemOrlogoDelete";
+            this.menuItemZarlagaLineDelete.Size = new System.Drawing.Size(109, 22);
+            this.menuItemZarlagaLineDelete.Text = "Хэвлэх";
+            this.menuItemZarlagaLineDelete.Click += new System.EventHandler(DeleteZarlagaLineClick);
             // 
             // gvGridLines_z
             // 
@@ -455,7 +455,7 @@ namespace Sto_Move_Torberel
             this.colZarlaga16,
             this.colZarlaga13,
             this.colZarlaga14});
-            this.gvGridLines_z.GridControl = this.allLinesGrid;
+            this.gvGridLines_z.GridControl = this.gridZarlaga;
             this.gvGridLines_z.Name = "gvGridLines_z";
             this.gvGridLines_z.OptionsBehavior.Editable = false;
             this.gvGridLines_z.OptionsPrint.AutoWidth = false;
@@ -920,7 +920,7 @@ namespace Sto_Move_Torberel
             // 
             // gridOrlogo
             // 
-            this.gridOrlogo.ContextMenuStrip = this.menuZarlagaGrid;
+            this.gridOrlogo.ContextMenuStrip = this.menuOrlogoLines;
             this.gridOrlogo.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gridOrlogo.Location = new System.Drawing.Point(0, 22);
             this.gridOrlogo.MainView = this.gvGridLines_o;
@@ -932,27 +932,27 @@ namespace Sto_Move_Torberel
             this.gvGridLines_o});
             this.gridOrlogo.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(EditOrlogoLineOnMouse);
             // 
-            // menuZarlagaGrid
+            // menuOrlogoLines
             // 
-            this.menuZarlagaGrid.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.menuItemZarlagaCopy,
-            this.menuItemZarlagaDelete});
-            this.menuZarlagaGrid.Name = "contextMenuStrip1";
-            this.menuZarlagaGrid.Size = new System.Drawing.Size(110, 48);
+            this.menuOrlogoLines.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menuItemOrlogoLineEdit,
+            this.menuItemOrlogoLineDelete});
+            this.menuOrlogoLines.Name = "contextMenuStrip1";
+            this.menuOrlogoLines.Size = new System.Drawing.Size(110, 48);
             // 
-            // menuItemZarlagaCopy
+            // menuItemOrlogoLineEdit
             // 
-            this.menuItemZarlagaCopy.Name = "menuItemZarlagaCopy";
-            this.menuItemZarlagaCopy.Size = new System.Drawing.Size(109, 22);
-            this.menuItemZarlagaCopy.Text = "Боловсруулах";
-            this.menuItemZarlagaCopy.Click += new System.EventHandler(EditOrlogoLineClick);
+            this.menuItemOrlogoLineEdit.Name = "menuItemZarlagaCopy";
+            this.menuItemOrlogoLineEdit.Size = new System.Drawing.Size(109, 22);
+            this.menuItemOrlogoLineEdit.Text = "Боловсруулах";
+            this.menuItemOrlogoLineEdit.Click += new System.EventHandler(EditOrlogoLineClick);
             // 
-            // menuItemZarlagaDelete
+            // menuItemOrlogoLineDelete
             // 
-            this.menuItemZarlagaDelete.Name = "menuItemZarlagaDelete";
-            this.menuItemZarlagaDelete.Size = new System.Drawing.Size(109, 22);
-            this.menuItemZarlagaDelete.Text = "Хэвлэх";
-            this.menuItemZarlagaDelete.Click += new System.EventHandler(DeleteOrlogoLineClick);
+            this.menuItemOrlogoLineDelete.Name = "menuItemZarlagaDelete";
+            this.menuItemOrlogoLineDelete.Size = new System.Drawing.Size(109, 22);
+            this.menuItemOrlogoLineDelete.Text = "Хэвлэх";
+            this.menuItemOrlogoLineDelete.Click += new System.EventHandler(DeleteOrlogoLineClick);
             // 
             // gvGridLines_o
             // 
@@ -1199,7 +1199,7 @@ namespace Sto_Move_Torberel
             // 
             // panelLinesZ
             // 
-            this.panelLinesZ.Controls.Add(this.lookupPartner);
+            this.panelLinesZ.Controls.Add(this.lueHasVAT_zarlaga);
             this.panelLinesZ.Controls.Add(this.txtPartnerCode);
             this.panelLinesZ.Controls.Add(this.lblPartnerLookup);
             this.panelLinesZ.Controls.Add(this.txtPartnerName);
@@ -1209,21 +1209,21 @@ namespace Sto_Move_Torberel
             this.panelLinesZ.Size = new System.Drawing.Size(615, 28);
             this.panelLinesZ.TabIndex = 23;
             // 
-            // lookupPartner
+            // lueHasVAT_zarlaga
             // 
-            this.lookupPartner.Location = new System.Drawing.Point(99, 3);
-            this.lookupPartner.MenuManager = this.barManagerLines;
-            this.lookupPartner.Name = "lookupPartner";
-            this.lookupPartner.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.lueHasVAT_zarlaga.Location = new System.Drawing.Point(99, 3);
+            this.lueHasVAT_zarlaga.MenuManager = this.barManagerLines;
+            this.lueHasVAT_zarlaga.Name = "lookupPartner";
+            this.lueHasVAT_zarlaga.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.lookupPartner.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
+            this.lueHasVAT_zarlaga.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Name", "Хэмжих нэгж")});
-            this.lookupPartner.Properties.DisplayMember = "Name";
-            this.lookupPartner.Properties.NullText = "";
-            this.lookupPartner.Properties.ReadOnly = true;
-            this.lookupPartner.Properties.ValueMember = "Name";
-            this.lookupPartner.Size = new System.Drawing.Size(80, 20);
-            this.lookupPartner.TabIndex = 67;
+            this.lueHasVAT_zarlaga.Properties.DisplayMember = "Name";
+            this.lueHasVAT_zarlaga.Properties.NullText = "";
+            this.lueHasVAT_zarlaga.Properties.ReadOnly = true;
+            this.lueHasVAT_zarlaga.Properties.ValueMember = "Name";
+            this.lueHasVAT_zarlaga.Size = new System.Drawing.Size(80, 20);
+            this.lueHasVAT_zarlaga.TabIndex = 67;
             // 
             // txtPartnerCode
             // 
@@ -1294,7 +1294,7 @@ namespace Sto_Move_Torberel
             // 
             // allZarlagaGrid
             // 
-            this.allZarlagaGrid.ContextMenuStrip = this.menuOrlogoGrid;
+            this.allZarlagaGrid.ContextMenuStrip = this.menuZarlagaLines;
             this.allZarlagaGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.allZarlagaGrid.Location = new System.Drawing.Point(0, 0);
             this.allZarlagaGrid.MainView = this.gvGridLinesAll_z;
@@ -1642,7 +1642,7 @@ namespace Sto_Move_Torberel
             // 
             // panelLinesZGrid
             // 
-            this.panelLinesZGrid.Controls.Add(this.gridLinesZarlaga);
+            this.panelLinesZGrid.Controls.Add(this.gridMovesZarlaga);
             this.panelLinesZGrid.Controls.Add(this.panelLinesZButtons);
             this.panelLinesZGrid.Dock = System.Windows.Forms.DockStyle.Left;
             this.panelLinesZGrid.Location = new System.Drawing.Point(0, 0);
@@ -1650,68 +1650,68 @@ namespace Sto_Move_Torberel
             this.panelLinesZGrid.Size = new System.Drawing.Size(356, 258);
             this.panelLinesZGrid.TabIndex = 28;
             // 
-            // gridLinesZarlaga
+            // gridMovesZarlaga
             // 
-            this.gridLinesZarlaga.ContextMenuStrip = this.menuLinesOrlogo;
-            this.gridLinesZarlaga.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.gridLinesZarlaga.Location = new System.Drawing.Point(0, 35);
-            this.gridLinesZarlaga.MainView = this.viewLinesZarlaga;
-            this.gridLinesZarlaga.MenuManager = this.barManagerLines;
-            this.gridLinesZarlaga.Name = "gridLinesZarlaga";
-            this.gridLinesZarlaga.Size = new System.Drawing.Size(356, 223);
-            this.gridLinesZarlaga.TabIndex = 20;
-            this.gridLinesZarlaga.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.viewLinesZarlaga});
-            this.gridLinesZarlaga.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(EditZarlagaMoveOnMouse);
+            this.gridMovesZarlaga.ContextMenuStrip = this.menuZarlagaMoves;
+            this.gridMovesZarlaga.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridMovesZarlaga.Location = new System.Drawing.Point(0, 35);
+            this.gridMovesZarlaga.MainView = this.viewMovesZarlaga;
+            this.gridMovesZarlaga.MenuManager = this.barManagerLines;
+            this.gridMovesZarlaga.Name = "gridLinesZarlaga";
+            this.gridMovesZarlaga.Size = new System.Drawing.Size(356, 223);
+            this.gridMovesZarlaga.TabIndex = 20;
+            this.gridMovesZarlaga.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.viewMovesZarlaga});
+            this.gridMovesZarlaga.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(EditZarlagaMoveOnMouse);
             // 
-            // menuLinesOrlogo
+            // menuZarlagaMoves
             // 
-            this.menuLinesOrlogo.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.menuItemPrintZ,
-            this.menuItemLinesCopy,
-            this.menuItemLinesZDelete});
-            this.menuLinesOrlogo.Name = "contextMenuStrip1";
-            this.menuLinesOrlogo.Size = new System.Drawing.Size(212, 70);
+            this.menuZarlagaMoves.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menuItemZarlagaMoveEdit,
+            this.menuItemZarlagaMovePrint,
+            this.menuItemZarlagaResult});
+            this.menuZarlagaMoves.Name = "contextMenuStrip1";
+            this.menuZarlagaMoves.Size = new System.Drawing.Size(212, 70);
             // 
-            // menuItemPrintZ
+            // menuItemZarlagaMoveEdit
             // 
-            this.menuItemPrintZ.Name = "menuItemPrintZ";
-            this.menuItemPrintZ.Size = new System.Drawing.Size(211, 22);
-            this.menuItemPrintZ.Text = "Баримт үүсгэх";
-            this.menuItemPrintZ.Click += new System.EventHandler(EditZarlagaMoveClick);
+            this.menuItemZarlagaMoveEdit.Name = "menuItemPrintZ";
+            this.menuItemZarlagaMoveEdit.Size = new System.Drawing.Size(211, 22);
+            this.menuItemZarlagaMoveEdit.Text = "Баримт үүсгэх";
+            this.menuItemZarlagaMoveEdit.Click += new System.EventHandler(EditZarlagaMoveClick);
             // 
-            // menuItemLinesCopy
+            // menuItemZarlagaMovePrint
             // 
-            this.menuItemLinesCopy.Name = "menuItemLinesCopy";
-            this.menuItemLinesCopy.Size = new System.Drawing.Size(211, 22);
-            this.menuItemLinesCopy.Text = "Боловсруулах";
-            this.menuItemLinesCopy.Click += new System.EventHandler(PrintZarlagaReportClick);
+            this.menuItemZarlagaMovePrint.Name = "menuItemLinesCopy";
+            this.menuItemZarlagaMovePrint.Size = new System.Drawing.Size(211, 22);
+            this.menuItemZarlagaMovePrint.Text = "Боловсруулах";
+            this.menuItemZarlagaMovePrint.Click += new System.EventHandler(PrintZarlagaReportClick);
             // 
-            // menuItemLinesZDelete
+            // menuItemZarlagaResult
             // 
-            this.menuItemLinesZDelete.Name = "menuItemLinesZDelete";
-            this.menuItemLinesZDelete.Size = new System.Drawing.Size(211, 22);
-            this.menuItemLinesZDelete.Text = "Баримтруу очих";
-            this.menuItemLinesZDelete.Click += new System.EventHandler(ShowZarlagaResult);
+            this.menuItemZarlagaResult.Name = "menuItemLinesZDelete";
+            this.menuItemZarlagaResult.Size = new System.Drawing.Size(211, 22);
+            this.menuItemZarlagaResult.Text = "Баримтруу очих";
+            this.menuItemZarlagaResult.Click += new System.EventHandler(ShowZarlagaResult);
             // 
-            // viewLinesZarlaga
+            // viewMovesZarlaga
             // 
-            this.viewLinesZarlaga.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.viewMovesZarlaga.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.colLinesZarlaga01,
             this.colLinesZarlaga02,
             this.colLinesZarlaga03,
             this.colSummary01,
             this.colSummary03,
             this.colSummary04});
-            this.viewLinesZarlaga.GridControl = this.gridLinesZarlaga;
-            this.viewLinesZarlaga.Name = "viewLinesZarlaga";
-            this.viewLinesZarlaga.OptionsBehavior.Editable = false;
-            this.viewLinesZarlaga.OptionsSelection.MultiSelect = true;
-            this.viewLinesZarlaga.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
-            this.viewLinesZarlaga.OptionsView.ColumnAutoWidth = false;
-            this.viewLinesZarlaga.OptionsView.ShowFooter = true;
-            this.viewLinesZarlaga.OptionsView.ShowGroupPanel = false;
-            this.viewLinesZarlaga.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(OnZarlagaRowChanged);
+            this.viewMovesZarlaga.GridControl = this.gridMovesZarlaga;
+            this.viewMovesZarlaga.Name = "viewLinesZarlaga";
+            this.viewMovesZarlaga.OptionsBehavior.Editable = false;
+            this.viewMovesZarlaga.OptionsSelection.MultiSelect = true;
+            this.viewMovesZarlaga.OptionsSelection.MultiSelectMode = DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CellSelect;
+            this.viewMovesZarlaga.OptionsView.ColumnAutoWidth = false;
+            this.viewMovesZarlaga.OptionsView.ShowFooter = true;
+            this.viewMovesZarlaga.OptionsView.ShowGroupPanel = false;
+            this.viewMovesZarlaga.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(OnZarlagaRowChanged);
             // 
             // colLinesZarlaga01
             // 
@@ -1799,10 +1799,10 @@ namespace Sto_Move_Torberel
             // panelLinesZButtons
             // 
             this.panelLinesZButtons.BackColor = System.Drawing.SystemColors.Control;
-            this.panelLinesZButtons.Controls.Add(this.btnPrintLines);
-            this.panelLinesZButtons.Controls.Add(this.btnLinesZAdd);
+            this.panelLinesZButtons.Controls.Add(this.btnMoveZPrint);
+            this.panelLinesZButtons.Controls.Add(this.btnMoveZEdit);
             this.panelLinesZButtons.Controls.Add(this.lblLinesZ);
-            this.panelLinesZButtons.Controls.Add(this.btnLinesZDelete);
+            this.panelLinesZButtons.Controls.Add(this.btnMoveZDelete);
             this.panelLinesZButtons.Controls.Add(this.btnMoveZAdd);
             this.panelLinesZButtons.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelLinesZButtons.Location = new System.Drawing.Point(0, 0);
@@ -1810,25 +1810,25 @@ namespace Sto_Move_Torberel
             this.panelLinesZButtons.Size = new System.Drawing.Size(356, 35);
             this.panelLinesZButtons.TabIndex = 21;
             // 
-            // btnPrintLines
+            // btnMoveZPrint
             // 
-            this.btnPrintLines.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnPrintLines.Location = new System.Drawing.Point(325, 6);
-            this.btnPrintLines.Name = "btnPrintLines";
-            this.btnPrintLines.Size = new System.Drawing.Size(25, 23);
-            this.btnPrintLines.TabIndex = 77;
-            this.btnPrintLines.ToolTip = "Дээр*";
-            this.btnPrintLines.Click += new System.EventHandler(PrintZarlagaReport);
+            this.btnMoveZPrint.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnMoveZPrint.Location = new System.Drawing.Point(325, 6);
+            this.btnMoveZPrint.Name = "btnPrintLines";
+            this.btnMoveZPrint.Size = new System.Drawing.Size(25, 23);
+            this.btnMoveZPrint.TabIndex = 77;
+            this.btnMoveZPrint.ToolTip = "Дээр*";
+            this.btnMoveZPrint.Click += new System.EventHandler(PrintZarlagaReport);
             // 
-            // btnLinesZAdd
+            // btnMoveZEdit
             // 
-            this.btnLinesZAdd.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnLinesZAdd.Location = new System.Drawing.Point(263, 6);
-            this.btnLinesZAdd.Name = "btnLinesZAdd";
-            this.btnLinesZAdd.Size = new System.Drawing.Size(25, 23);
-            this.btnLinesZAdd.TabIndex = 74;
-            this.btnLinesZAdd.ToolTip = "Хэвлэх";
-            this.btnLinesZAdd.Click += new System.EventHandler(EditZarlagaMove);
+            this.btnMoveZEdit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnMoveZEdit.Location = new System.Drawing.Point(263, 6);
+            this.btnMoveZEdit.Name = "btnLinesZAdd";
+            this.btnMoveZEdit.Size = new System.Drawing.Size(25, 23);
+            this.btnMoveZEdit.TabIndex = 74;
+            this.btnMoveZEdit.ToolTip = "Хэвлэх";
+            this.btnMoveZEdit.Click += new System.EventHandler(EditZarlagaMove);
             // 
             // lblLinesZ
             // 
@@ -1839,15 +1839,15 @@ namespace Sto_Move_Torberel
             this.lblLinesZ.TabIndex = 73;
             this.lblLinesZ.Text = "Холбогдох баримтууд:";
             // 
-            // btnLinesZDelete
+            // btnMoveZDelete
             // 
-            this.btnLinesZDelete.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnLinesZDelete.Location = new System.Drawing.Point(294, 6);
-            this.btnLinesZDelete.Name = "btnLinesZDelete";
-            this.btnLinesZDelete.Size = new System.Drawing.Size(25, 23);
-            this.btnLinesZDelete.TabIndex = 72;
-            this.btnLinesZDelete.ToolTip = "Дэлгэрэнгүй";
-            this.btnLinesZDelete.Click += new System.EventHandler(DeleteZarlagaMove);
+            this.btnMoveZDelete.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnMoveZDelete.Location = new System.Drawing.Point(294, 6);
+            this.btnMoveZDelete.Name = "btnLinesZDelete";
+            this.btnMoveZDelete.Size = new System.Drawing.Size(25, 23);
+            this.btnMoveZDelete.TabIndex = 72;
+            this.btnMoveZDelete.ToolTip = "Дэлгэрэнгүй";
+            this.btnMoveZDelete.Click += new System.EventHandler(DeleteZarlagaMove);
             // 
             // btnMoveZAdd
             // 
@@ -1903,7 +1903,7 @@ namespace Sto_Move_Torberel
             // 
             // allOrlogoGrid
             // 
-            this.allOrlogoGrid.ContextMenuStrip = this.menuZarlagaGrid;
+            this.allOrlogoGrid.ContextMenuStrip = this.menuOrlogoLines;
             this.allOrlogoGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.allOrlogoGrid.Location = new System.Drawing.Point(0, 0);
             this.allOrlogoGrid.MainView = this.gvGridLinesAll_o;
@@ -2165,7 +2165,7 @@ namespace Sto_Move_Torberel
             // 
             // panelLinesGrid
             // 
-            this.panelLinesGrid.Controls.Add(this.gridLinesOrlogo);
+            this.panelLinesGrid.Controls.Add(this.gridMovesOrlogo);
             this.panelLinesGrid.Controls.Add(this.panelLinesButtons);
             this.panelLinesGrid.Dock = System.Windows.Forms.DockStyle.Left;
             this.panelLinesGrid.Location = new System.Drawing.Point(0, 0);
@@ -2173,49 +2173,49 @@ namespace Sto_Move_Torberel
             this.panelLinesGrid.Size = new System.Drawing.Size(356, 224);
             this.panelLinesGrid.TabIndex = 18;
             // 
-            // gridLinesOrlogo
+            // gridMovesOrlogo
             // 
-            this.gridLinesOrlogo.ContextMenuStrip = this.menuLinesZarlaga;
-            this.gridLinesOrlogo.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.gridLinesOrlogo.Location = new System.Drawing.Point(0, 35);
-            this.gridLinesOrlogo.MainView = this.movesView;
-            this.gridLinesOrlogo.MenuManager = this.barManagerLines;
-            this.gridLinesOrlogo.Name = "gridLinesOrlogo";
-            this.gridLinesOrlogo.Size = new System.Drawing.Size(356, 189);
-            this.gridLinesOrlogo.TabIndex = 20;
-            this.gridLinesOrlogo.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridMovesOrlogo.ContextMenuStrip = this.menuOrlogoMoves;
+            this.gridMovesOrlogo.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridMovesOrlogo.Location = new System.Drawing.Point(0, 35);
+            this.gridMovesOrlogo.MainView = this.movesView;
+            this.gridMovesOrlogo.MenuManager = this.barManagerLines;
+            this.gridMovesOrlogo.Name = "gridLinesOrlogo";
+            this.gridMovesOrlogo.Size = new System.Drawing.Size(356, 189);
+            this.gridMovesOrlogo.TabIndex = 20;
+            this.gridMovesOrlogo.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.movesView});
-            this.gridLinesOrlogo.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(OnGridMouseDown);
+            this.gridMovesOrlogo.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(OnGridMouseDown);
             // 
-            // menuLinesZarlaga
+            // menuOrlogoMoves
             // 
-            this.menuLinesZarlaga.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.menuItemPrint,
-            this.menuItemLinesZCopy,
-            this.menuItemLinesZPrint});
-            this.menuLinesZarlaga.Name = "contextMenuStrip1";
-            this.menuLinesZarlaga.Size = new System.Drawing.Size(212, 70);
+            this.menuOrlogoMoves.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menuItemOrlogoMoveEdit,
+            this.menuItemOrlogoMovePrint,
+            this.menuItemOrlogoDetails});
+            this.menuOrlogoMoves.Name = "contextMenuStrip1";
+            this.menuOrlogoMoves.Size = new System.Drawing.Size(212, 70);
             // 
-            // menuItemPrint
+            // menuItemOrlogoMoveEdit
             // 
-            this.menuItemPrint.Name = "menuItemPrint";
-            this.menuItemPrint.Size = new System.Drawing.Size(211, 22);
-            this.menuItemPrint.Text = "Баримт үүсгэх";
-            this.menuItemPrint.Click += new System.EventHandler(EditOrlogoMoveClick);
+            this.menuItemOrlogoMoveEdit.Name = "menuItemPrint";
+            this.menuItemOrlogoMoveEdit.Size = new System.Drawing.Size(211, 22);
+            this.menuItemOrlogoMoveEdit.Text = "Баримт үүсгэх";
+            this.menuItemOrlogoMoveEdit.Click += new System.EventHandler(EditOrlogoMoveClick);
             // 
-            // menuItemLinesZCopy
+            // menuItemOrlogoMovePrint
             // 
-            this.menuItemLinesZCopy.Name = "menuItemLinesZCopy";
-            this.menuItemLinesZCopy.Size = new System.Drawing.Size(211, 22);
-            this.menuItemLinesZCopy.Text = "Боловсруулах";
-            this.menuItemLinesZCopy.Click += new System.EventHandler(PrintOrlogoMoveClick);
+            this.menuItemOrlogoMovePrint.Name = "menuItemLinesZCopy";
+            this.menuItemOrlogoMovePrint.Size = new System.Drawing.Size(211, 22);
+            this.menuItemOrlogoMovePrint.Text = "Боловсруулах";
+            this.menuItemOrlogoMovePrint.Click += new System.EventHandler(PrintOrlogoMoveClick);
             // 
-            // menuItemLinesZPrint
+            // menuItemOrlogoDetails
             // 
-            this.menuItemLinesZPrint.Name = "menuItemLinesZPrint";
-            this.menuItemLinesZPrint.Size = new System.Drawing.Size(211, 22);
-            this.menuItemLinesZPrint.Text = "Баримтруу очих";
-            this.menuItemLinesZPrint.Click += new System.EventHandler(ShowOrlogoDetails);
+            this.menuItemOrlogoDetails.Name = "menuItemLinesZPrint";
+            this.menuItemOrlogoDetails.Size = new System.Drawing.Size(211, 22);
+            this.menuItemOrlogoDetails.Text = "Баримтруу очих";
+            this.menuItemOrlogoDetails.Click += new System.EventHandler(ShowOrlogoDetails);
             // 
             // movesView
             // 
@@ -2224,7 +2224,7 @@ namespace Sto_Move_Torberel
             this.colLinesOrlogo02,
             this.colLinesOrlogo03,
             this.colSummary02});
-            this.movesView.GridControl = this.gridLinesOrlogo;
+            this.movesView.GridControl = this.gridMovesOrlogo;
             this.movesView.Name = "movesView";
             this.movesView.OptionsBehavior.Editable = false;
             this.movesView.OptionsSelection.MultiSelect = true;
@@ -2292,10 +2292,10 @@ namespace Sto_Move_Torberel
             // panelLinesButtons
             // 
             this.panelLinesButtons.BackColor = System.Drawing.SystemColors.Control;
-            this.panelLinesButtons.Controls.Add(this.btnPrintLinesZ);
-            this.panelLinesButtons.Controls.Add(this.btnLineAdd);
+            this.panelLinesButtons.Controls.Add(this.btnMovePrint);
+            this.panelLinesButtons.Controls.Add(this.btnMoveEdit);
             this.panelLinesButtons.Controls.Add(this.lblLines);
-            this.panelLinesButtons.Controls.Add(this.btnLineDelete);
+            this.panelLinesButtons.Controls.Add(this.btnMoveDelete);
             this.panelLinesButtons.Controls.Add(this.btnMoveAdd);
             this.panelLinesButtons.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelLinesButtons.Location = new System.Drawing.Point(0, 0);
@@ -2303,25 +2303,25 @@ namespace Sto_Move_Torberel
             this.panelLinesButtons.Size = new System.Drawing.Size(356, 35);
             this.panelLinesButtons.TabIndex = 21;
             // 
-            // btnPrintLinesZ
+            // btnMovePrint
             // 
-            this.btnPrintLinesZ.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnPrintLinesZ.Location = new System.Drawing.Point(325, 6);
-            this.btnPrintLinesZ.Name = "btnPrintLinesZ";
-            this.btnPrintLinesZ.Size = new System.Drawing.Size(25, 23);
-            this.btnPrintLinesZ.TabIndex = 76;
-            this.btnPrintLinesZ.ToolTip = "Дээр*";
-            this.btnPrintLinesZ.Click += new System.EventHandler(PrintOrlogoMove);
+            this.btnMovePrint.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnMovePrint.Location = new System.Drawing.Point(325, 6);
+            this.btnMovePrint.Name = "btnPrintLinesZ";
+            this.btnMovePrint.Size = new System.Drawing.Size(25, 23);
+            this.btnMovePrint.TabIndex = 76;
+            this.btnMovePrint.ToolTip = "Дээр*";
+            this.btnMovePrint.Click += new System.EventHandler(PrintOrlogoMove);
             // 
-            // btnLineAdd
+            // btnMoveEdit
             // 
-            this.btnLineAdd.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnLineAdd.Location = new System.Drawing.Point(263, 6);
-            this.btnLineAdd.Name = "btnLineAdd";
-            this.btnLineAdd.Size = new System.Drawing.Size(25, 23);
-            this.btnLineAdd.TabIndex = 74;
-            this.btnLineAdd.ToolTip = "Хэвлэх";
-            this.btnLineAdd.Click += new System.EventHandler(EditOrlogoMove);
+            this.btnMoveEdit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnMoveEdit.Location = new System.Drawing.Point(263, 6);
+            this.btnMoveEdit.Name = "btnLineAdd";
+            this.btnMoveEdit.Size = new System.Drawing.Size(25, 23);
+            this.btnMoveEdit.TabIndex = 74;
+            this.btnMoveEdit.ToolTip = "Хэвлэх";
+            this.btnMoveEdit.Click += new System.EventHandler(EditOrlogoMove);
             // 
             // lblLines
             // 
@@ -2332,15 +2332,15 @@ namespace Sto_Move_Torberel
             this.lblLines.TabIndex = 73;
             this.lblLines.Text = "Залгаж бүрдэх баримт:";
             // 
-            // btnLineDelete
+            // btnMoveDelete
             // 
-            this.btnLineDelete.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnLineDelete.Location = new System.Drawing.Point(294, 6);
-            this.btnLineDelete.Name = "btnLineDelete";
-            this.btnLineDelete.Size = new System.Drawing.Size(25, 23);
-            this.btnLineDelete.TabIndex = 72;
-            this.btnLineDelete.ToolTip = "Дэлгэрэнгүй";
-            this.btnLineDelete.Click += new System.EventHandler(DeleteOrlogoMove);
+            this.btnMoveDelete.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnMoveDelete.Location = new System.Drawing.Point(294, 6);
+            this.btnMoveDelete.Name = "btnLineDelete";
+            this.btnMoveDelete.Size = new System.Drawing.Size(25, 23);
+            this.btnMoveDelete.TabIndex = 72;
+            this.btnMoveDelete.ToolTip = "Дэлгэрэнгүй";
+            this.btnMoveDelete.Click += new System.EventHandler(DeleteOrlogoMove);
             // 
             // btnMoveAdd
             // 
@@ -2744,7 +2744,7 @@ namespace Sto_Move_Torberel
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.CancelButton = this.btnRefresh;
+            this.CancelButton = this.btnClose;
             this.ClientSize = new System.Drawing.Size(986, 647);
             this.Controls.Add(this.tabDetails);
             this.Controls.Add(this.panelFilter);
@@ -2768,8 +2768,8 @@ namespace Sto_Move_Torberel
             this.tabLinesZarlaga.ResumeLayout(false);
             this.pageLinesOrlogo.ResumeLayout(false);
             this.pageLinesOrlogo.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.allLinesGrid)).EndInit();
-            this.menuOrlogoGrid.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gridZarlaga)).EndInit();
+            this.menuZarlagaLines.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.gvGridLines_z)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.barManagerLines)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.repDateOrlogo.CalendarTimeProperties)).EndInit();
@@ -2778,20 +2778,20 @@ namespace Sto_Move_Torberel
             this.pageOrlogo.ResumeLayout(false);
             this.pageOrlogo.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.gridOrlogo)).EndInit();
-            this.menuZarlagaGrid.ResumeLayout(false);
+            this.menuOrlogoLines.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.gvGridLines_o)).EndInit();
             this.panelLinesZ.ResumeLayout(false);
             this.panelLinesZ.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.lookupPartner.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.lueHasVAT_zarlaga.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtPartnerCode.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtPartnerName.Properties)).EndInit();
             this.pageLinesZarlaga.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.allZarlagaGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvGridLinesAll_z)).EndInit();
             this.panelLinesZGrid.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.gridLinesZarlaga)).EndInit();
-            this.menuLinesOrlogo.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.viewLinesZarlaga)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridMovesZarlaga)).EndInit();
+            this.menuZarlagaMoves.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.viewMovesZarlaga)).EndInit();
             this.panelLinesZButtons.ResumeLayout(false);
             this.panelLinesZButtons.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.panelLines)).EndInit();
@@ -2802,8 +2802,8 @@ namespace Sto_Move_Torberel
             ((System.ComponentModel.ISupportInitialize)(this.allOrlogoGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gvGridLinesAll_o)).EndInit();
             this.panelLinesGrid.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.gridLinesOrlogo)).EndInit();
-            this.menuLinesZarlaga.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gridMovesOrlogo)).EndInit();
+            this.menuOrlogoMoves.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.movesView)).EndInit();
             this.panelLinesButtons.ResumeLayout(false);
             this.panelLinesButtons.PerformLayout();

@@ -29,7 +29,7 @@ namespace Sto_Move_Torberel
             // The focused row handle is saved before the reload, because rebinding the grid resets
             // focus; it is restored afterwards, or clamped to the last row when the list has
             // shrunk, for example a saved handle of 5 with only 3 rows focuses row 2.
-            int previousHandle = viewLinesZarlaga.FocusedRowHandle;
+            int previousHandle = viewMovesZarlaga.FocusedRowHandle;
 
             DBRes.AddParam(new SqlParameter("@flm_id", SqlDbType.Int)).Value = this.RecordId;
             DBRes.AddParam(new SqlParameter("@show_deleted", SqlDbType.Bit)).Value =  this.is_show_deleted;
@@ -37,17 +37,17 @@ namespace Sto_Move_Torberel
                 , "SELECT * FROM MovesZarlaga WHERE i_id = @flm_id       " +
                         " and (is_deleted = 0 or @show_deleted=1) ORDER BY is_deleted"
                 , this.tMovesZarlaga);
-            gridLinesZarlaga.DataSource = this.Data.Tables[this.tMovesZarlaga];
+            gridMovesZarlaga.DataSource = this.Data.Tables[this.tMovesZarlaga];
 
             if (previousHandle > -1)
             {
-                if (viewLinesZarlaga.RowCount > previousHandle)
+                if (viewMovesZarlaga.RowCount > previousHandle)
                 {
-                    viewLinesZarlaga.FocusedRowHandle = previousHandle;
+                    viewMovesZarlaga.FocusedRowHandle = previousHandle;
                 }
                 else
                 {
-                    viewLinesZarlaga.FocusedRowHandle = viewLinesZarlaga.RowCount - 1;
+                    viewMovesZarlaga.FocusedRowHandle = viewMovesZarlaga.RowCount - 1;
                 }
             }
             // The supplier partner can be changed only while no outgoing move has a positive
@@ -89,7 +89,7 @@ namespace Sto_Move_Torberel
                 }
                 this.btnLinesEdit.Enabled = false;
                 this.btnLinesDelete.Enabled = false;
-                this.menuItemZarlagaDelete.Enabled = false;
+                this.menuItemOrlogoLineDelete.Enabled = false;
                 return;
             }
 
@@ -100,19 +100,19 @@ namespace Sto_Move_Torberel
             {
                 this.addOrlogoItem.Enabled = (base.isEditable & this.warehouseCanEdit);
                 this.btnLinesDelete.Enabled = (base.isEditable & this.warehouseCanEdit);
-                this.menuItemZarlagaDelete.Enabled = (base.isEditable & this.warehouseCanEdit);
+                this.menuItemOrlogoLineDelete.Enabled = (base.isEditable & this.warehouseCanEdit);
                 if (movesView.GetFocusedDataRow()["isClosed"].ToString().ToLower() == "true")
                 {
                     this.addOrlogoItem.Enabled = false;
                     this.btnLinesDelete.Enabled = false;
-                    this.menuItemZarlagaDelete.Enabled = false;
+                    this.menuItemOrlogoLineDelete.Enabled = false;
                 }
             }
             else
             {
                 this.addOrlogoItem.Enabled = false;
                 this.btnLinesDelete.Enabled = false;
-                this.menuItemZarlagaDelete.Enabled = false;
+                this.menuItemOrlogoLineDelete.Enabled = false;
             }
         }
 
@@ -123,7 +123,7 @@ namespace Sto_Move_Torberel
         {
             if (gvGridLines_z.FocusedRowHandle < 0)
             {
-                if (viewLinesZarlaga.FocusedRowHandle < 0)
+                if (viewMovesZarlaga.FocusedRowHandle < 0)
                 {
                     this.addZarlagaItem.Enabled = false;
                 }
@@ -133,28 +133,28 @@ namespace Sto_Move_Torberel
                 }
                 this.btnEditLine.Enabled = false;
                 this.btnDeleteLine.Enabled = false;
-                this.menuItemOrlogoDelete.Enabled = false;
+                this.menuItemZarlagaLineDelete.Enabled = false;
                 return;
             }
 
             btnEditLine.Enabled = true;
-            if (viewLinesZarlaga.GetFocusedDataRow()["eid"].ToString().Length == 0)
+            if (viewMovesZarlaga.GetFocusedDataRow()["eid"].ToString().Length == 0)
             {
                 this.addZarlagaItem.Enabled = (base.isEditable & this.warehouseCanEdit);
                 this.btnDeleteLine.Enabled = (base.isEditable & this.warehouseCanEdit);
-                this.menuItemOrlogoDelete.Enabled = (base.isEditable & this.warehouseCanEdit);
-                if (viewLinesZarlaga.GetFocusedDataRow()["isClosed"].ToString().ToLower() == "true")
+                this.menuItemZarlagaLineDelete.Enabled = (base.isEditable & this.warehouseCanEdit);
+                if (viewMovesZarlaga.GetFocusedDataRow()["isClosed"].ToString().ToLower() == "true")
                 {
                     this.addZarlagaItem.Enabled = false;
                     this.btnDeleteLine.Enabled = false;
-                    this.menuItemOrlogoDelete.Enabled = false;
+                    this.menuItemZarlagaLineDelete.Enabled = false;
                 }
             }
             else
             {
                 this.addZarlagaItem.Enabled = false;
                 this.btnDeleteLine.Enabled = false;
-                this.menuItemOrlogoDelete.Enabled = false;
+                this.menuItemZarlagaLineDelete.Enabled = false;
             }
         }
 
@@ -223,26 +223,26 @@ namespace Sto_Move_Torberel
             string focusedid = string.Empty;
             try
             {
-                focusedid = viewLinesZarlaga.GetFocusedDataRow()["id"].ToString();
+                focusedid = viewMovesZarlaga.GetFocusedDataRow()["id"].ToString();
             }
             catch
             {
                 focusedid = string.Empty;
             }
 
-            if (viewLinesZarlaga.FocusedRowHandle >= 0)
+            if (viewMovesZarlaga.FocusedRowHandle >= 0)
             {
-                DataRow dr = viewLinesZarlaga.GetFocusedDataRow();
+                DataRow dr = viewMovesZarlaga.GetFocusedDataRow();
                 date_zarlaga.EditValue = dr["eid"];
                 // A null or false flm_trtype maps to the "без НӨАТ" entry and true to "НӨАТ-тэй",
                 // matching the Name values built in InitializeForm.
                 if (NULL.Contains(dr["flm_trtype"]) || !Convert.ToBoolean(dr["flm_trtype"]))
                 {
-                    lookupPartner.EditValue = "без НӨАТ";
+                    lueHasVAT_zarlaga.EditValue = "без НӨАТ";
                 }
                 else
                 {
-                    lookupPartner.EditValue = "НӨАТ-тэй";
+                    lueHasVAT_zarlaga.EditValue = "НӨАТ-тэй";
                 }
                 txtPartnerCode.EditValue = dr["partner_code"];
                 txtPartnerName.EditValue = dr["partner_name"];
@@ -250,7 +250,7 @@ namespace Sto_Move_Torberel
             else
             {
                 date_zarlaga.EditValue = null;
-                lookupPartner.EditValue = null;
+                lueHasVAT_zarlaga.EditValue = null;
                 txtPartnerCode.EditValue = null;
                 txtPartnerName.EditValue = null;
             }
@@ -260,7 +260,7 @@ namespace Sto_Move_Torberel
             DBRes.AddParam(new SqlParameter("@id", SqlDbType.VarChar, 20)).Value = focusedid;
             DBRes.AddParam(new SqlParameter("@show_deleted", SqlDbType.Bit)).Value =  this.is_show_deleted;
             DBRes.Fill(this.Data, "mf_Select_LineMovesOrlogo", this.tLinesZarlaga, CommandType.StoredProcedure);
-            allLinesGrid.DataSource = this.Data.Tables[this.tLinesZarlaga];
+            gridZarlaga.DataSource = this.Data.Tables[this.tLinesZarlaga];
 
             if (previousHandle > -1)
             {
@@ -324,8 +324,8 @@ namespace Sto_Move_Torberel
             // used in LoadZarlaga and the move head editors.
             dtHasVAT.Rows.Add(new object[] { "0", "без НӨАТ" });
             dtHasVAT.Rows.Add(new object[] { "1", "НӨАТ-тэй" });
-            lookupPartner.Properties.DataSource = dtHasVAT;
-            lookupPartner.EditValue = "без НӨАТ";
+            lueHasVAT_zarlaga.Properties.DataSource = dtHasVAT;
+            lueHasVAT_zarlaga.EditValue = "без НӨАТ";
             #endregion
 
             DBRes.Fill(Data, "SELECT id, PRTNR_NAME, PRTNR_REGNO, INET_ADDR FROM TBL_PARTNERS WHERE RCRD_STUS != 2 and (is_sale=1) ORDER BY PRTNR_NAME", "Partners");
@@ -411,13 +411,13 @@ namespace Sto_Move_Torberel
 
             if (!base.isEditable)
             {
-                this.btnSearch.Enabled = false;
+                this.btnSave.Enabled = false;
                 this.btnLinesDelete.Enabled = false;
                 this.addOrlogoItem.Enabled = false;
-                this.menuItemZarlagaDelete.Enabled = false;
+                this.menuItemOrlogoLineDelete.Enabled = false;
                 this.btnDeleteLine.Enabled = false;
                 this.addZarlagaItem.Enabled = false;
-                this.menuItemOrlogoDelete.Enabled = false;
+                this.menuItemZarlagaLineDelete.Enabled = false;
             }
             // isLoading is cleared only at the end, so handlers that check it ignore events raised
             // while the form is being filled.

@@ -184,7 +184,7 @@ namespace Sto_Move_Torberel
                     UpdateOrlogoButtons2();
                 }
                 void EditZarlagaMoveOnMouse(object sender, MouseEventArgs e) {
-                    if (!_static._MouseCheck(e, viewLinesZarlaga)) { return; }
+                    if (!_static._MouseCheck(e, viewMovesZarlaga)) { return; }
                     EditZarlagaMove(null, null);
                 }
                 /// <summary>
@@ -237,7 +237,7 @@ namespace Sto_Move_Torberel
                         LoadMovesZarlaga();
                         // Moves focus to the row whose full_id matches the one the dialog just
                         // created, so follow-up actions apply to it.
-                        SetFocusNewRow_OnGrid(viewLinesZarlaga, Data.Tables[tMovesZarlaga], form.full_id, "full_id", true);
+                        SetFocusNewRow_OnGrid(viewMovesZarlaga, Data.Tables[tMovesZarlaga], form.full_id, "full_id", true);
                         UpdateZarlagaButtons();
                     }
                     form.Dispose();
@@ -247,11 +247,11 @@ namespace Sto_Move_Torberel
                 /// customer fields and the e-receipt date from the grid row.
                 /// </summary>
                 void EditZarlagaMove(object sender, EventArgs e) {
-                    if (viewLinesZarlaga.FocusedRowHandle < 0)
+                    if (viewMovesZarlaga.FocusedRowHandle < 0)
                     {
                         return;
                     }
-                    DataRow row = viewLinesZarlaga.GetFocusedDataRow();
+                    DataRow row = viewMovesZarlaga.GetFocusedDataRow();
                     string fullId = string.Empty;
                     try
                     {
@@ -272,10 +272,10 @@ namespace Sto_Move_Torberel
                     form.Conn = Conn;
                     form.is_orlogo = false;
                     form.full_id = fullId;
-                    form.deDate.EditValue = viewLinesZarlaga.GetFocusedDataRow()["date"];
+                    form.deDate.EditValue = viewMovesZarlaga.GetFocusedDataRow()["date"];
                     // The VAT mode follows the row's own is_vat flag. The lock applies only when
                     // both the row and the warehouse have is_vat set.
-                    if (!NULL.Contains(viewLinesZarlaga.GetFocusedDataRow()["is_vat"]) && Convert.ToBoolean(viewLinesZarlaga.GetFocusedDataRow()["is_vat"]))
+                    if (!NULL.Contains(viewMovesZarlaga.GetFocusedDataRow()["is_vat"]) && Convert.ToBoolean(viewMovesZarlaga.GetFocusedDataRow()["is_vat"]))
                     {
                         form.lueVAT_zarlaga.EditValue = "S";
                         if (!NULL.Contains(WarehouseEdit._GetColumnValue("is_vat")) && Convert.ToBoolean(WarehouseEdit._GetColumnValue("is_vat")))
@@ -287,15 +287,15 @@ namespace Sto_Move_Torberel
                     { 
                         form.lueVAT_zarlaga.EditValue = "Z";
                     }
-                    form.tbZarlagaVAT_BaiguullagaName.EditValue = viewLinesZarlaga.GetFocusedDataRow()["vat_name"];
-                    form.tbZarlagaVAT_BaiguullagaRegno.EditValue = viewLinesZarlaga.GetFocusedDataRow()["vat_regno"];
+                    form.tbZarlagaVAT_BaiguullagaName.EditValue = viewMovesZarlaga.GetFocusedDataRow()["vat_name"];
+                    form.tbZarlagaVAT_BaiguullagaRegno.EditValue = viewMovesZarlaga.GetFocusedDataRow()["vat_regno"];
                     // EBarimtCustomerTIN is passed on only for POS API version 1. For other
                     // versions the form keeps its own value.
                     if (DefaultSettings.posapi_Version == DefaultSettings.POSAPI_VERSION.VERSION_1)
                     {
-                        form.VATcustomerTIN = viewLinesZarlaga.GetFocusedDataRow()["EBarimtCustomerTIN"].ToString();
+                        form.VATcustomerTIN = viewMovesZarlaga.GetFocusedDataRow()["EBarimtCustomerTIN"].ToString();
                     }
-                    form.deEBarimtDate.EditValue = viewLinesZarlaga.GetFocusedDataRow()["EBarimtDate"];
+                    form.deEBarimtDate.EditValue = viewMovesZarlaga.GetFocusedDataRow()["EBarimtDate"];
                     form.isEditable = isEditable && warehouseCanEdit && !isConfirmed;
                     form.is_confirmed = isConfirmed;
                     form.isBatlah = isBatlah;
@@ -318,7 +318,7 @@ namespace Sto_Move_Torberel
                     string fullId = string.Empty;
                     try
                     {
-                        fullId = viewLinesZarlaga.GetFocusedDataRow()["full_id"].ToString();
+                        fullId = viewMovesZarlaga.GetFocusedDataRow()["full_id"].ToString();
                     }
                     catch
                     {
@@ -372,16 +372,16 @@ DELETE FROM Sto_Move_Torberel WHERE full_id = @full_id AND confirmed = 0 AND typ
                     string fullId = string.Empty;
                     try
                     {
-                        fullId = viewLinesZarlaga.GetFocusedDataRow()["full_id"].ToString();
+                        fullId = viewMovesZarlaga.GetFocusedDataRow()["full_id"].ToString();
                     }
                     catch
                     {
                         return;
                     }
                     bool isVat = false;
-                    if (!NULL.Contains(viewLinesZarlaga.GetFocusedDataRow()["is_vat"]))
+                    if (!NULL.Contains(viewMovesZarlaga.GetFocusedDataRow()["is_vat"]))
                     {
-                        isVat = Convert.ToBoolean(viewLinesZarlaga.GetFocusedDataRow()["is_vat"]);
+                        isVat = Convert.ToBoolean(viewMovesZarlaga.GetFocusedDataRow()["is_vat"]);
                     }
                     if ((isVat) && (DefaultSettings.is_enable_VAT))
                     {
@@ -412,7 +412,7 @@ DELETE FROM Sto_Move_Torberel WHERE full_id = @full_id AND confirmed = 0 AND typ
                     string fullId = string.Empty;
                     try
                     {
-                        fullId = viewLinesZarlaga.GetFocusedDataRow()["full_id"].ToString();
+                        fullId = viewMovesZarlaga.GetFocusedDataRow()["full_id"].ToString();
                     }
                     catch
                     {
@@ -434,7 +434,7 @@ DELETE FROM Sto_Move_Torberel WHERE full_id = @full_id AND confirmed = 0 AND typ
                     string fullId = string.Empty;
                     try
                     {
-                        fullId = viewLinesZarlaga.GetFocusedDataRow()["full_id"].ToString();
+                        fullId = viewMovesZarlaga.GetFocusedDataRow()["full_id"].ToString();
                     }
                     catch
                     {
@@ -464,11 +464,11 @@ DELETE FROM Sto_Move_Torberel WHERE full_id = @full_id AND confirmed = 0 AND typ
                     form.Dispose();
                 } 
                 void EditZarlagaLine(object sender, ItemClickEventArgs e) {
-                    if (viewLinesZarlaga.FocusedRowHandle < 0)
+                    if (viewMovesZarlaga.FocusedRowHandle < 0)
                     {
                         return;
                     }
-                    DataRow row = viewLinesZarlaga.GetFocusedDataRow();
+                    DataRow row = viewMovesZarlaga.GetFocusedDataRow();
                     string fullId = string.Empty;
                     try
                     {
@@ -520,7 +520,7 @@ DELETE FROM Sto_Move_Torberel WHERE full_id = @full_id AND confirmed = 0 AND typ
                     string fullId = string.Empty;
                     try
                     {
-                        fullId = viewLinesZarlaga.GetFocusedDataRow()["full_id"].ToString();
+                        fullId = viewMovesZarlaga.GetFocusedDataRow()["full_id"].ToString();
                     }
                     catch
                     {
@@ -578,7 +578,7 @@ DELETE FROM Sto_Move_Torberel WHERE full_id = @full_id AND confirmed = 0 AND typ
                     UpdateDifference();
                 }        
                 void PrintAllLinesGrid(object sender, ItemClickEventArgs e) {
-                    ShowPrint(allLinesGrid, "Баримтын бүртгэл");
+                    ShowPrint(gridZarlaga, "Баримтын бүртгэл");
                 } 
                 void EditZarlagaLineClick(object sender, EventArgs e) {
                     EditZarlagaLine(null, null);
@@ -631,7 +631,7 @@ DELETE FROM Sto_Move_Torberel WHERE full_id = @full_id AND confirmed = 0 AND typ
                     if (!NULL.Contains(WarehouseEdit._GetColumnValue("EBarimtReg"))) { isEBarimtReg = Convert.ToBoolean(WarehouseEdit._GetColumnValue("EBarimtReg")); }
                     if (!NULL.Contains(WarehouseEdit._GetColumnValue("is_use_series"))) { is_use_series = Convert.ToBoolean(WarehouseEdit._GetColumnValue("is_use_series")); }
                     // Search is allowed only when both the form and the warehouse permit editing.
-                    btnSearch.Enabled = isEditable && warehouseCanEdit;
+                    btnSave.Enabled = isEditable && warehouseCanEdit;
                 }
 
                 /// <summary>

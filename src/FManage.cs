@@ -24,8 +24,8 @@ namespace Sto_Move_Torberel
 
         private IContainer components;
         private PanelControl topPanel;
-        private SimpleButton btnRefresh;
-        private SimpleButton btnSearch;
+        private SimpleButton btnClose;
+        private SimpleButton btnSave;
         private XtraTabControl tabDetails;
         private XtraTabPage pageNotes;
         private LabelControl lblNotes;
@@ -78,7 +78,7 @@ namespace Sto_Move_Torberel
         private BandedGridColumn colOrlogo14;
         private BandedGridColumn colOrlogo15;
         private BandedGridColumn colOrlogo16;
-        private GridControl allLinesGrid;
+        private GridControl gridZarlaga;
         private BandedGridColumn colZarlaga01;
         private BandedGridColumn colZarlaga02;
         private BandedGridColumn colZarlaga03;
@@ -95,12 +95,12 @@ namespace Sto_Move_Torberel
         private BandedGridColumn colZarlaga14;
         private BandedGridColumn colZarlaga15;
         private BandedGridColumn colZarlaga16;
-        private ContextMenuStrip menuOrlogoGrid;
-        private ToolStripMenuItem menuItemOrlogoCopy;
-        private ToolStripMenuItem menuItemOrlogoDelete;
-        private ContextMenuStrip menuZarlagaGrid;
-        private ToolStripMenuItem menuItemZarlagaCopy;
-        private ToolStripMenuItem menuItemZarlagaDelete;
+        private ContextMenuStrip menuZarlagaLines;
+        private ToolStripMenuItem menuItemZarlagaLineEdit;
+        private ToolStripMenuItem menuItemZarlagaLineDelete;
+        private ContextMenuStrip menuOrlogoLines;
+        private ToolStripMenuItem menuItemOrlogoLineEdit;
+        private ToolStripMenuItem menuItemOrlogoLineDelete;
         private SimpleButton btnPrintPreview;
         private BarButtonItem btnPrintList;
         public BandedGridView gvGridLines_o;
@@ -121,7 +121,7 @@ namespace Sto_Move_Torberel
         private TextEdit txtPartnerCode;
         private TextEdit txtPartnerName;
         private LabelControl lblPartnerLookup;
-        private LookUpEdit lookupPartner;
+        private LookUpEdit lueHasVAT_zarlaga;
         private Panel panelFilter;
         private Panel panelDetail;
         private BarDockControl dockControlSide;
@@ -130,15 +130,15 @@ namespace Sto_Move_Torberel
         private XtraTabPage pageZarlaga;
         private Splitter splitterLines;
         private Panel panelLinesGrid;
-        private GridControl gridLinesOrlogo;
+        private GridControl gridMovesOrlogo;
         private GridView movesView;
         private GridColumn colLinesOrlogo01;
         private GridColumn colLinesOrlogo02;
         private GridColumn colLinesOrlogo03;
         private Panel panelLinesButtons;
-        private SimpleButton btnLineAdd;
+        private SimpleButton btnMoveEdit;
         private LabelControl lblLines;
-        private SimpleButton btnLineDelete;
+        private SimpleButton btnMoveDelete;
         private SimpleButton btnMoveAdd;
         private GridControl allOrlogoGrid;
         public BandedGridView gvGridLinesAll_o;
@@ -164,15 +164,15 @@ namespace Sto_Move_Torberel
         private Panel panelLinesZ;
         private Splitter splitterLinesZ;
         private Panel panelLinesZGrid;
-        private GridControl gridLinesZarlaga;
-        private GridView viewLinesZarlaga;
+        private GridControl gridMovesZarlaga;
+        private GridView viewMovesZarlaga;
         private GridColumn colLinesZarlaga01;
         private GridColumn colLinesZarlaga02;
         private GridColumn colLinesZarlaga03;
         private Panel panelLinesZButtons;
-        private SimpleButton btnLinesZAdd;
+        private SimpleButton btnMoveZEdit;
         private LabelControl lblLinesZ;
-        private SimpleButton btnLinesZDelete;
+        private SimpleButton btnMoveZDelete;
         private SimpleButton btnMoveZAdd;
         private GridControl allZarlagaGrid;
         public BandedGridView gvGridLinesAll_z;
@@ -199,19 +199,19 @@ namespace Sto_Move_Torberel
         private BandedGridColumn colLinesAllZ14;
         private BandedGridColumn colLinesAllZ15;
         private BandedGridColumn colLinesAllZ16;
-        private ContextMenuStrip menuLinesOrlogo;
-        private ToolStripMenuItem menuItemLinesCopy;
-        private ContextMenuStrip menuLinesZarlaga;
-        private ToolStripMenuItem menuItemLinesZCopy;
-        private SimpleButton btnPrintLines;
-        private SimpleButton btnPrintLinesZ;
-        private ToolStripMenuItem menuItemLinesZDelete;
-        private ToolStripMenuItem menuItemLinesZPrint;
+        private ContextMenuStrip menuZarlagaMoves;
+        private ToolStripMenuItem menuItemZarlagaMovePrint;
+        private ContextMenuStrip menuOrlogoMoves;
+        private ToolStripMenuItem menuItemOrlogoMovePrint;
+        private SimpleButton btnMoveZPrint;
+        private SimpleButton btnMovePrint;
+        private ToolStripMenuItem menuItemZarlagaResult;
+        private ToolStripMenuItem menuItemOrlogoDetails;
         private GridColumn colSummary01;
         private GridColumn colSummary02;
         public LookUpEdit lueFromPartner;
-        private ToolStripMenuItem menuItemPrint;
-        private ToolStripMenuItem menuItemPrintZ;
+        private ToolStripMenuItem menuItemOrlogoMoveEdit;
+        private ToolStripMenuItem menuItemZarlagaMoveEdit;
         private GridColumn colSummary03;
         private GridColumn colSummary04;
         private GridBand bandSummary01;
@@ -258,35 +258,35 @@ namespace Sto_Move_Torberel
         {
             InitializeComponent();
 
-            btnSearch.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901081));
-            btnRefresh.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901076));
+            btnSave.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901081));
+            btnClose.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901076));
             btnPrintPreview.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901089));
             btnMoveAdd.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901109));
-            btnLineAdd.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901135));
-            btnLineDelete.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901122));
-            btnPrintLinesZ.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901089));
-            menuItemPrint.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901143));
-            menuItemLinesZCopy.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901089));
-            menuItemLinesZPrint.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901157));
+            btnMoveEdit.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901135));
+            btnMoveDelete.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901122));
+            btnMovePrint.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901089));
+            menuItemOrlogoMoveEdit.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901143));
+            menuItemOrlogoMovePrint.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901089));
+            menuItemOrlogoDetails.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901157));
             this.addOrlogoItem.Glyph = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901109));
             this.btnLinesEdit.Glyph = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901135));
             this.btnLinesDelete.Glyph = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901122));
             btnMoveZAdd.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901109));
-            btnLinesZAdd.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901135));
-            btnLinesZDelete.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901122));
-            btnPrintLines.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901089));
-            menuItemPrintZ.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901143));
-            menuItemLinesCopy.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901089));
-            menuItemLinesZDelete.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901157));
+            btnMoveZEdit.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901135));
+            btnMoveZDelete.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901122));
+            btnMoveZPrint.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901089));
+            menuItemZarlagaMoveEdit.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901143));
+            menuItemZarlagaMovePrint.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901089));
+            menuItemZarlagaResult.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901157));
             this.addZarlagaItem.Glyph = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901109));
             this.btnEditLine.Glyph = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901135));
             this.btnDeleteLine.Glyph = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901122));
             this.btnPrintList.Glyph = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901089));
             this.btnPrint.Glyph = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901089));
-            this.menuItemZarlagaCopy.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901135));
-            this.menuItemZarlagaDelete.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901122));
-            this.menuItemOrlogoCopy.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901135));
-            this.menuItemOrlogoDelete.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901122));
+            this.menuItemOrlogoLineEdit.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901135));
+            this.menuItemOrlogoLineDelete.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901122));
+            this.menuItemZarlagaLineEdit.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901135));
+            this.menuItemZarlagaLineDelete.Image = (Image)_static.rm.GetObject(ResourceStrings.bu(-997901122));
 
             this.WarehouseEdit._moduleName = ResourceStrings.bu(-997901179);
             // The warehouse query text is built with the current user's id inserted between two
@@ -304,8 +304,8 @@ namespace Sto_Move_Torberel
             movesView.RowCellStyle += new RowCellStyleEventHandler(OnRowCellStyle);
             movesView.KeyDown += new KeyEventHandler(OnGridKeyDown);
 
-            viewLinesZarlaga.RowCellStyle += new RowCellStyleEventHandler(OnRowCellStyle);
-            viewLinesZarlaga.KeyDown += new KeyEventHandler(OnGridKeyDown);
+            viewMovesZarlaga.RowCellStyle += new RowCellStyleEventHandler(OnRowCellStyle);
+            viewMovesZarlaga.KeyDown += new KeyEventHandler(OnGridKeyDown);
 
             gvGridLines_o.RowCellStyle += new RowCellStyleEventHandler(OnRowCellStyle);
             gvGridLines_o.KeyDown += new KeyEventHandler(OnGridKeyDown);
@@ -421,19 +421,19 @@ namespace Sto_Move_Torberel
             if (movesView.FocusedRowHandle < 0)
             {
                 this.btnMoveAdd.Enabled = isEditable;
-                this.btnLineAdd.Enabled = false;
-                this.btnLineDelete.Enabled = false;
-                this.menuItemLinesZCopy.Enabled = false;
-                this.menuItemLinesZPrint.Enabled = false;
+                this.btnMoveEdit.Enabled = false;
+                this.btnMoveDelete.Enabled = false;
+                this.menuItemOrlogoMovePrint.Enabled = false;
+                this.menuItemOrlogoDetails.Enabled = false;
                 this.addOrlogoItem.Enabled = false;
                 this.btnLinesEdit.Enabled = false;
                 this.btnLinesDelete.Enabled = false;
-                this.menuItemZarlagaDelete.Enabled = false;
+                this.menuItemOrlogoLineDelete.Enabled = false;
                 return;
             }
-            this.menuItemLinesZCopy.Enabled = true;
-            this.menuItemLinesZPrint.Enabled = true;
-            this.btnLineAdd.Enabled = true;
+            this.menuItemOrlogoMovePrint.Enabled = true;
+            this.menuItemOrlogoDetails.Enabled = true;
+            this.btnMoveEdit.Enabled = true;
             this.btnLinesEdit.Enabled = true;
 
             // An empty value in this column marks a move that is not linked. Only such moves can
@@ -442,85 +442,85 @@ namespace Sto_Move_Torberel
             {
                 this.btnMoveAdd.Enabled = isEditable;
                 // Deleting and adding lines also require warehouseCanEdit, not just isEditable.
-                this.btnLineDelete.Enabled = isEditable && warehouseCanEdit;
+                this.btnMoveDelete.Enabled = isEditable && warehouseCanEdit;
                 this.addOrlogoItem.Enabled = isEditable && warehouseCanEdit;
                 this.btnLinesDelete.Enabled = isEditable && warehouseCanEdit;
-                this.menuItemZarlagaDelete.Enabled = isEditable && warehouseCanEdit;
+                this.menuItemOrlogoLineDelete.Enabled = isEditable && warehouseCanEdit;
                 // A move whose status equals the success value is treated as completed and cannot
                 // be changed. Unlike the row colouring, this check lowercases the value instead of
                 // trimming it.
                 if (movesView.GetFocusedDataRow()[ResourceStrings.bu(-997901514)].ToString().ToLower() == ResourceStrings.bu(-997901550))
                 {
-                    this.btnLineDelete.Enabled = false;
+                    this.btnMoveDelete.Enabled = false;
                     this.addOrlogoItem.Enabled = false;
                     this.btnLinesDelete.Enabled = false;
-                    this.menuItemZarlagaDelete.Enabled = false;
+                    this.menuItemOrlogoLineDelete.Enabled = false;
                     return;
                 }
             }
             else
             {
-                // A linked move locks every change action, whatever isEditable says. Copy, print,
-                // add-line and edit stay enabled because they were set above.
+                // A linked move locks every change action, whatever isEditable says. Printing the
+                // move, its details and editing the move or a line stay enabled, as set above.
                 this.btnMoveAdd.Enabled = false;
-                this.btnLineDelete.Enabled = false;
+                this.btnMoveDelete.Enabled = false;
                 this.addOrlogoItem.Enabled = false;
                 this.btnLinesDelete.Enabled = false;
-                this.menuItemZarlagaDelete.Enabled = false;
+                this.menuItemOrlogoLineDelete.Enabled = false;
             }
         }
         /// <summary>
         /// Mirrors UpdateOrlogoButtons for the outgoing moves grid, using the same link and status
-        /// columns. The bar and menu items it toggles are the ones named for the other side, so a
+        /// columns. It toggles the outgoing side's buttons and items in the same pairs, so a
         /// pairing change here must be matched there.
         /// </summary>
         private void UpdateZarlagaButtons()
         {
-            if (viewLinesZarlaga.FocusedRowHandle < 0)
+            if (viewMovesZarlaga.FocusedRowHandle < 0)
             {
                 this.btnMoveZAdd.Enabled = isEditable;
-                this.btnLinesZAdd.Enabled = false;
-                this.btnLinesZDelete.Enabled = false;
-                this.menuItemLinesCopy.Enabled = false;
-                this.menuItemLinesZDelete.Enabled = false;
+                this.btnMoveZEdit.Enabled = false;
+                this.btnMoveZDelete.Enabled = false;
+                this.menuItemZarlagaMovePrint.Enabled = false;
+                this.menuItemZarlagaResult.Enabled = false;
                 this.addZarlagaItem.Enabled = false;
                 this.btnEditLine.Enabled = false;
                 this.btnDeleteLine.Enabled = false;
-                this.menuItemOrlogoDelete.Enabled = false;
+                this.menuItemZarlagaLineDelete.Enabled = false;
                 return;
             }
-            this.menuItemLinesCopy.Enabled = true;
-            this.menuItemLinesZDelete.Enabled = true;
-            this.btnLinesZAdd.Enabled = true;
+            this.menuItemZarlagaMovePrint.Enabled = true;
+            this.menuItemZarlagaResult.Enabled = true;
+            this.btnMoveZEdit.Enabled = true;
             this.btnEditLine.Enabled = true;
 
             // An empty link column means the move is not linked yet, so changes follow isEditable
             // and warehouseCanEdit.
-            if (viewLinesZarlaga.GetFocusedDataRow()[ResourceStrings.bu(-997901583)].ToString().Length == 0)
+            if (viewMovesZarlaga.GetFocusedDataRow()[ResourceStrings.bu(-997901583)].ToString().Length == 0)
             {
                 this.btnMoveZAdd.Enabled = isEditable;
-                this.btnLinesZDelete.Enabled = isEditable && warehouseCanEdit;
+                this.btnMoveZDelete.Enabled = isEditable && warehouseCanEdit;
                 this.addZarlagaItem.Enabled = isEditable && warehouseCanEdit;
                 this.btnDeleteLine.Enabled = isEditable && warehouseCanEdit;
-                this.menuItemOrlogoDelete.Enabled = isEditable && warehouseCanEdit;
+                this.menuItemZarlagaLineDelete.Enabled = isEditable && warehouseCanEdit;
                 // A completed move disables every delete and add action, even when the form is
                 // editable.
-                if (viewLinesZarlaga.GetFocusedDataRow()[ResourceStrings.bu(-997901514)].ToString().ToLower() == ResourceStrings.bu(-997901550))
+                if (viewMovesZarlaga.GetFocusedDataRow()[ResourceStrings.bu(-997901514)].ToString().ToLower() == ResourceStrings.bu(-997901550))
                 {
-                    this.btnLinesZDelete.Enabled = false;
+                    this.btnMoveZDelete.Enabled = false;
                     this.addZarlagaItem.Enabled = false;
                     this.btnDeleteLine.Enabled = false;
-                    this.menuItemOrlogoDelete.Enabled = false;
+                    this.menuItemZarlagaLineDelete.Enabled = false;
                     return;
                 }
             }
             else
             {
                 this.btnMoveZAdd.Enabled = false;
-                this.btnLinesZDelete.Enabled = false;
+                this.btnMoveZDelete.Enabled = false;
                 this.addZarlagaItem.Enabled = false;
                 this.btnDeleteLine.Enabled = false;
-                this.menuItemOrlogoDelete.Enabled = false;
+                this.menuItemZarlagaLineDelete.Enabled = false;
             }
         }
         #endregion
@@ -541,7 +541,7 @@ namespace Sto_Move_Torberel
             PluginInterface.FormPlugin.DBRes.Fill(Data, ResourceStrings.bu(-997901626), tMovesOrlogo);
             // Binding replaces the grid's data, so the focused row handle is read into focusedRow
             // before the refill and restored afterwards.
-            gridLinesOrlogo.DataSource = Data.Tables[tMovesOrlogo];
+            gridMovesOrlogo.DataSource = Data.Tables[tMovesOrlogo];
             // Focus is restored only when a row had focus before the reload. A handle of -1 means
             // nothing was focused, and in that case focus is left wherever the grid puts it.
             if (focusedRow > -1)

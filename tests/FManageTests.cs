@@ -94,10 +94,10 @@ namespace Sto_Move_Torberel.Tests
             {
                 var form = Open(Document("Save checks"));
                 Field<DateEdit>(form, "deDate").EditValue = DateTime.Today.AddDays(1);
-                var texts = Dialogs(() => Field<SimpleButton>(form, "btnSearch").PerformClick(), Close(DialogResult.OK));
+                var texts = Dialogs(() => Field<SimpleButton>(form, "btnSave").PerformClick(), Close(DialogResult.OK));
                 Assert.Equal("\nАгуулахын баримт хоосон байна.\nОгноо одоогоос хэтэрсэн байна.", texts.Single());
                 Field<DateEdit>(form, "deDate").EditValue = null;
-                texts = Dialogs(() => Field<SimpleButton>(form, "btnSearch").PerformClick(), Close(DialogResult.OK));
+                texts = Dialogs(() => Field<SimpleButton>(form, "btnSave").PerformClick(), Close(DialogResult.OK));
                 Assert.Equal("\nОгноо хоосон байна.\nАгуулахын баримт хоосон байна.", texts.Single());
                 Assert.Equal(DialogResult.None, form.DialogResult);
                 form.DialogResult = DialogResult.OK;
@@ -139,7 +139,7 @@ namespace Sto_Move_Torberel.Tests
                 Exec("INSERT INTO MovesZarlaga (i_id, full_id) VALUES (@p0, 'NH-CANCEL')", id);
                 var form = Open(id);
                 // "Хаах(Esc)" answers Cancel, which ends the host's modal window.
-                Field<SimpleButton>(form, "btnRefresh").PerformClick();
+                Field<SimpleButton>(form, "btnClose").PerformClick();
                 Assert.Equal(DialogResult.Cancel, form.DialogResult);
                 form.Close();
                 Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM FUJIFILM_Moves WHERE id = @p0", id)));
