@@ -607,8 +607,8 @@ namespace Sto_Move_Torberel
             hospitalPercentColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             hospitalPercentColumn.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
             hospitalPercentColumn.Caption = "Эмнэлэг %";
-            hospitalPercentColumn.DisplayFormat.FormatString = "yyyy-MM-dd";
-            hospitalPercentColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            hospitalPercentColumn.DisplayFormat.FormatString = "n2";
+            hospitalPercentColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             hospitalPercentColumn.FieldName = "HospitalRate1";
             hospitalPercentColumn.FilterMode = ColumnFilterMode.DisplayText;
             hospitalPercentColumn.Name = "aat";
@@ -1318,8 +1318,8 @@ namespace Sto_Move_Torberel
             detailBalanceDateColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             detailBalanceDateColumn.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
             detailBalanceDateColumn.Caption = "Өр үлдэгдэл";
-            detailBalanceDateColumn.DisplayFormat.FormatString = "yyyy-MM-dd";
-            detailBalanceDateColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            detailBalanceDateColumn.DisplayFormat.FormatString = "n2";
+            detailBalanceDateColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             detailBalanceDateColumn.FieldName = "BegBalance";
             detailBalanceDateColumn.Name = "ym";
             detailBalanceDateColumn.Visible = true;
@@ -1652,8 +1652,8 @@ namespace Sto_Move_Torberel
             infoBalanceDateColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             infoBalanceDateColumn.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
             infoBalanceDateColumn.Caption = "Өр үлдэгдэл";
-            infoBalanceDateColumn.DisplayFormat.FormatString = "yyyy-MM-dd";
-            infoBalanceDateColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            infoBalanceDateColumn.DisplayFormat.FormatString = "n2";
+            infoBalanceDateColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             infoBalanceDateColumn.FieldName = "BegBalance";
             infoBalanceDateColumn.Name = "wx";
             infoBalanceDateColumn.Visible = true;
@@ -2012,8 +2012,8 @@ namespace Sto_Move_Torberel
             monthlyBalanceColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             monthlyBalanceColumn.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
             monthlyBalanceColumn.Caption = "Өр үлдэгдэл";
-            monthlyBalanceColumn.DisplayFormat.FormatString = "yyyy-MM-dd";
-            monthlyBalanceColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            monthlyBalanceColumn.DisplayFormat.FormatString = "n2";
+            monthlyBalanceColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             monthlyBalanceColumn.FieldName = "BegBalance";
             monthlyBalanceColumn.Name = "xb";
             monthlyBalanceColumn.Visible = true;
@@ -2342,8 +2342,8 @@ namespace Sto_Move_Torberel
             dailyBalanceColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             dailyBalanceColumn.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
             dailyBalanceColumn.Caption = "Өр үлдэгдэл";
-            dailyBalanceColumn.DisplayFormat.FormatString = "yyyy-MM-dd";
-            dailyBalanceColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            dailyBalanceColumn.DisplayFormat.FormatString = "n2";
+            dailyBalanceColumn.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             dailyBalanceColumn.FieldName = "BegBalance";
             dailyBalanceColumn.Name = "zn";
             dailyBalanceColumn.Visible = true;

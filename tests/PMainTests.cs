@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using PluginInterface;
@@ -76,7 +77,7 @@ namespace Sto_Move_Torberel.Tests
             {
                 Exec("INSERT INTO BillType (BillTypeID, BillType) VALUES (7, 'Bill-7'), (8, 'Bill-8')");
                 var day = new DateTime(2025, 3, 10);
-                Exec("UPDATE Sto_Tugeelt SET HospitalRate = 12.5 WHERE i_ID = @p0", Distribution(day, 7, true, "Dist-H"));
+                Exec("UPDATE Sto_Tugeelt SET HospitalRate = 12.5, HospitalRate1 = 10 WHERE i_ID = @p0", Distribution(day, 7, true, "Dist-H"));
                 Distribution(day.AddDays(1), 8, false, "Dist-N");
                 Distribution(day.AddDays(40), 7, true, "Dist-Late");
                 var form = Open();
@@ -86,6 +87,7 @@ namespace Sto_Move_Torberel.Tests
                 Assert.Equal(new[] { "Dist-H", "Dist-N" }, Rows(form, "distributionView").Select(r => (string)r["CustomerName"]));
                 var view = Field<GridView>(form, "distributionView");
                 Assert.Equal("12.50", view.GetRowCellDisplayText(0, view.Columns["HospitalRate"]));
+                Assert.Equal("10.00", view.GetRowCellDisplayText(0, Field<GridColumn>(form, "hospitalPercentColumn")));
 
                 Field<BarEditItem>(form, "billTypeItem").EditValue = 8;
                 Field<ToolStripMenuItem>(form, "refreshMenuItem").PerformClick();
@@ -106,6 +108,7 @@ namespace Sto_Move_Torberel.Tests
             {
                 var day = new DateTime(2025, 4, 2);
                 int first = Distribution(day, 1, false, "Info-1", "RG-INFO");
+                Exec("UPDATE Sto_Tugeelt SET BegBalance = 33.5 WHERE i_ID = @p0", first);
                 Distribution(day.AddDays(1), 1, false, "Info-2", "RG-INFO");
                 Distribution(day, 1, false, "Other", "RG-OTHER");
                 var form = Open();
@@ -116,6 +119,8 @@ namespace Sto_Move_Torberel.Tests
                 Focus(form, "distributionView", "CustomerName", "Info-1");
                 Assert.Equal(new[] { "Info-1", "Info-2" }, Rows(form, "infoView").Select(r => (string)r["CustomerName"]));
                 Assert.Equal(first, Convert.ToInt32(Rows(form, "detailView").Single()["i_ID"]));
+                Assert.Equal("33.50", Field<GridView>(form, "infoView").GetRowCellDisplayText(0, Field<GridColumn>(form, "infoBalanceDateColumn")));
+                Assert.Equal("33.50", Field<GridView>(form, "detailView").GetRowCellDisplayText(0, Field<GridColumn>(form, "detailBalanceDateColumn")));
                 form.Close();
             });
         }
@@ -152,13 +157,15 @@ namespace Sto_Move_Torberel.Tests
             Run(() =>
             {
                 Distribution(new DateTime(2025, 6, 1), 1, false, "Printed-MonthStart");
-                Distribution(new DateTime(2025, 6, 15), 1, false, "Printed-Day");
+                Exec("UPDATE Sto_Tugeelt SET BegBalance = 33.5 WHERE i_ID = @p0", Distribution(new DateTime(2025, 6, 15), 1, false, "Printed-Day"));
                 var form = Open();
                 Field<BarEditItem>(form, "printedStartItem").EditValue = new DateTime(2025, 6, 15);
                 Field<BarEditItem>(form, "printedEndItem").EditValue = new DateTime(2025, 6, 15);
                 Field<BarButtonItem>(form, "refreshButton").PerformClick();
                 Assert.Equal(new[] { "Printed-MonthStart", "Printed-Day" }, Rows(form, "monthlyView").Select(r => (string)r["CustomerName"]));
                 Assert.Equal(new[] { "Printed-Day" }, Rows(form, "dailyView").Select(r => (string)r["CustomerName"]));
+                Assert.Equal("33.50", Field<GridView>(form, "monthlyView").GetRowCellDisplayText(1, Field<GridColumn>(form, "monthlyBalanceColumn")));
+                Assert.Equal("33.50", Field<GridView>(form, "dailyView").GetRowCellDisplayText(0, Field<GridColumn>(form, "dailyBalanceColumn")));
 
                 var tabs = Field<XtraTabControl>(form, "printedTabControl");
                 tabs.SelectedTabPage = Field<XtraTabPage>(form, "monthlyPage");
