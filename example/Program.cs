@@ -20,6 +20,7 @@ static class Program
         FormPlugin.DBRes.conn = conn;
         FormPlugin.UserID = Convert.ToInt32(ConfigurationManager.AppSettings["UserID"]);
         FormPlugin.DefaultSettings.active_warehouse_id = Convert.ToInt32(ConfigurationManager.AppSettings["ActiveWarehouseID"]);
+        FormPlugin.DefaultSettings.is_enable_VAT = Convert.ToBoolean(ConfigurationManager.AppSettings["is_enable_VAT"]);
 
         string module = args.Length > 0 ? args[0] : "PMain";
         int id = args.Length > 1 ? Convert.ToInt32(args[1]) : -1;
